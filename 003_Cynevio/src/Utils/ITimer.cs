@@ -1,0 +1,7 @@
+namespace Cynevio.Utils
+{
+	/// <summary>
+	/// Timer callback.
+	/// </summary>
+	public delegate void TimerCallback(object state);
+}
