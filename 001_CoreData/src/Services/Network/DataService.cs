@@ -18,7 +18,7 @@ namespace CoreData.Services.Network
 	/// Cache-first loader: returns fresh stored data, otherwise requests the service, stores the
 	/// reply and re-reads it, and on network failure falls back to whatever was found locally.
 	/// </summary>
-	public abstract class DataService<T> : IDataService<T> 
+	public abstract class DataService<T> : IDataService<T>, ICacheable
 		where T : EntityBase, new ()
 	{
 		//############ Public Members

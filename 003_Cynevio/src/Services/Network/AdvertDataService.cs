@@ -22,7 +22,7 @@ namespace Cynevio.Services.Network
     /// <summary>
     /// DataService for class: BannerAdvert
     /// </summary>
-    public class AdvertDataService : DataService<BannerAdvert>, IAdvertDataService
+    public class AdvertDataService : DataService<BannerAdvert>, IAdvertDataService, ICollectable<BannerAdvert>
     {
         /// <summary>
         /// Initializes a new instance of the
@@ -33,7 +33,7 @@ namespace Cynevio.Services.Network
         public AdvertDataService (IMvxJsonRestClient restClient, IRepositoryService<BannerAdvert> repository, IRequestBuilderService builder) : base (restClient, repository, builder)
         {
             // Adverts are cached for a month before the service fetches them again.
-            Cache_Duration = CacheDuration.Month;
+            Cache_Duration = CacheDuration.ONE_MONTH;
         }
         
         /// <summary>

@@ -66,12 +66,12 @@ namespace Cynevio.Services.Network
     /// <summary>
     /// DataService for class: StaticContent
     /// </summary>
-    public class ContentDataService : DataService<StaticContent>, IContentDataService
+    public class ContentDataService : DataService<StaticContent>, IContentDataService, IStatic
     {
         public ContentDataService (IMvxJsonRestClient restClient, IRepositoryService<StaticContent> repository, IRequestBuilderService builder) : base (restClient, repository, builder)
         {
             // Static texts are cached for a month.
-            Cache_Duration = CacheDuration.Month;
+            Cache_Duration = CacheDuration.ONE_MONTH;
         }
         
         /// <summary>

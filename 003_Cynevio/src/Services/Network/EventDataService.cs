@@ -82,7 +82,7 @@ namespace Cynevio.Services.Network
         public EventDataService(IMvxJsonRestClient restClient, IRepositoryService<Event> repository, IRequestBuilderService builder)
             : base(restClient, repository, builder)
         {
-            this.Cache_Duration = CacheDuration.HOUR;
+            this.Cache_Duration = CacheDuration.ONE_HOUR;
         }
 
         public void GetCollection(Action<List<Event>> success, Action<Exception> error, bool IgnoreCache)

@@ -70,7 +70,7 @@ namespace Cynevio.Services.Network
         public FeedDataService(IMvxJsonRestClient restClient, IFeedRepositoryService repository, IRequestBuilderService builder)
             : base(restClient, repository, builder)
         {
-            this.Cache_Duration = CacheDuration.DAY;
+            this.Cache_Duration = CacheDuration.ONE_DAY;
         }
 
         public void GetSince(int tickerId, int feedId, Action<List<Feed>> success, Action<Exception> error)

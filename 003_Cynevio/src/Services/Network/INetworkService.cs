@@ -6,7 +6,7 @@ namespace Cynevio.Services.Network
 {
     public interface IAdvertDataService : CoreData.Services.Network.IDataService<BannerAdvert>
     {
-        void GetCollection(Action<List<BannerAdvert>> success, Action<Exception> error, bool IgnoreCache);
+        void GetCollection(Action<List<BannerAdvert>> success, Action<Exception> error, bool IgnoreCache = false);
     }
 
     public interface IContentDataService : CoreData.Services.Network.IDataService<StaticContent>

@@ -57,7 +57,7 @@ namespace Cynevio.Services.Network
             : base(restClient, repository, builder)
         {
             // Images are cached for a month.
-            this.Cache_Duration = CacheDuration.MONTH;
+            this.Cache_Duration = CacheDuration.ONE_MONTH;
         }
 
         public void Get(StaticImage_Type StaticImageType, Action<StaticImage> success, Action<Exception> error, bool IgnoreCache)

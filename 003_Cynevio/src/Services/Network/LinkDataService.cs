@@ -16,7 +16,7 @@ namespace Cynevio.Services.Network
             : base(restClient, repository, builder)
         {
             // Links change rarely, so they are cached for a month.
-            this.Cache_Duration = CacheDuration.MONTH;
+            this.Cache_Duration = CacheDuration.ONE_MONTH;
         }
 
         public void GetCollection(Action<List<Link>> success, Action<Exception> error, bool IgnoreCache)

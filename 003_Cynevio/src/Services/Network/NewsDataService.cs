@@ -57,7 +57,7 @@ namespace Cynevio.Services.Network
         public NewsDataService(IMvxJsonRestClient restClient, INewsRepositoryService repository, IRequestBuilderService builder)
             : base(restClient, repository, builder)
         {
-            this.Cache_Duration = CacheDuration.HOUR;
+            this.Cache_Duration = CacheDuration.ONE_HOUR;
         }
 
         #region IRequestble member

@@ -18,7 +18,7 @@ namespace Cynevio.Services.Network
         {
             // Teams are cached for a month; events and the table resolve teams through this
             // service.
-            this.Cache_Duration = CacheDuration.MONTH;
+            this.Cache_Duration = CacheDuration.ONE_MONTH;
         }
 
         #region IRequestable member

@@ -59,9 +59,9 @@ namespace Cynevio.Services.Network
         public TickerDataService(IMvxJsonRestClient restClient, ITickerRepositoryService repository, IRequestBuilderService builder)
             : base(restClient, repository, builder)
         {
-            // With NONE, the ticker is meant to be fetched again on each request while a match is
+            // With NO_CACHE, the ticker is meant to be fetched again on each request while a match is
             // live.
-            this.Cache_Duration = CacheDuration.NONE;
+            this.Cache_Duration = CacheDuration.NO_CACHE;
         }
 
         #region IRequestble member
