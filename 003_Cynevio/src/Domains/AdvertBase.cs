@@ -1,6 +1,4 @@
 using CoreData.Domains.Contracts;
-using Cynevio.ViewModels.Adverts;
-using Cynevio.ViewModels.Interfaces;
 using Newtonsoft.Json;
 using Cirrious.MvvmCross.Community.Plugins.Sqlite;
 

@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Cynevio.Core.ViewModels;
 using Cynevio.Domains;
 using Cynevio.Services;
 using Cynevio.Services.Network;
 using Cynevio.Utils;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.ViewModels;
-using Cynevio.Services.Local;
 
 namespace Cynevio.ViewModels.Event
 {

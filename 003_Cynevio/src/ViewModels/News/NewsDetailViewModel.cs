@@ -1,10 +1,8 @@
 using System.Windows.Input;
 using Cirrious.MvvmCross.ViewModels;
-using Cynevio.Core.ViewModels;
 using Cynevio.Domains;
 using Cynevio.Services.Network;
-using static Cynevio.Core.ViewModels.NavMenuViewModel;
-using Cynevio.Services.Local;
+using static Cynevio.ViewModels.NavMenuViewModel;
 using Cirrious.CrossCore;
 
 namespace Cynevio.ViewModels.News

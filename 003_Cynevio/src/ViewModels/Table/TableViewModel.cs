@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Cynevio.Core.ViewModels;
 using Cynevio.Domains;
 using Cynevio.Services;
 using Cynevio.Services.Network;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.ViewModels;
-using Cynevio.Services.Local;
 using Cirrious.MvvmCross.Community.Plugins.Sqlite;
 
 namespace Cynevio.ViewModels.Table

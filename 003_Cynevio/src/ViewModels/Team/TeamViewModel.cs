@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Input;
 using Cirrious.MvvmCross.ViewModels;
-using Cynevio.Core.ViewModels;
 using Cynevio.Domains;
 using Cynevio.Services;
-using Cynevio.Services.Local;
 using Cynevio.Services.Network;
 using Cynevio.Utils;
 using Cirrious.CrossCore;

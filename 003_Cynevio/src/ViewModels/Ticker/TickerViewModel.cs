@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Input;
-using Cynevio.Core.ViewModels;
 using Cynevio.Domains;
 using Cynevio.Services;
 using Cynevio.Services.Network;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.ViewModels;
-using Cynevio.Services.Local;
 using System.Collections.ObjectModel;
-using static Cynevio.Core.ViewModels.NavMenuViewModel;
+using static Cynevio.ViewModels.NavMenuViewModel;
 
 namespace Cynevio.ViewModels.Ticker
 {

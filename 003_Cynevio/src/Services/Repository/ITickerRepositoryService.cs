@@ -1,0 +1,12 @@
+using CoreData.Services.Repository;
+
+namespace Cynevio.Services.Repository
+{
+	/// <summary>
+	/// Repository for tickers, read page by page.
+	/// </summary>
+	public interface ITickerRepositoryService
+		: IPaginableRepositoryService<Cynevio.Domains.Ticker>
+	{
+	}
+}
