@@ -18,12 +18,12 @@ namespace Cynevio.Services.Network
         public TableDataService(IMvxJsonRestClient restClient, IRepositoryService<Table> repository, IRequestBuilderService builder)
             : base(restClient, repository, builder)
         {
-            this.Cache_Duration = CacheDuration.DAY;
+            this.Cache_Duration = CacheDuration.ONE_DAY;
         }
 
         /// <summary>
         /// Sets each row's position from its index in the server order, starting at 1, and links it
-        /// to the team with the same ID.
+        /// to the team of its TeamID.
         /// </summary>
         private static List<Table> MapCollections(List<Table> tableResult, List<Team> teamResult)
         {
@@ -36,7 +36,7 @@ namespace Cynevio.Services.Network
                 foreach (Team team in teamResult)
                 {
                     //set data to table
-                    if (team.ID == table.ID)
+                    if (team.ID == table.TeamID)
                     {
                         table.Team = team;
                         table.Position = position;
