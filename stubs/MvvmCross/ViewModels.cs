@@ -260,13 +260,18 @@ namespace Cirrious.MvvmCross.Platform
 {
 	/// <summary>
 	/// Builds a new IoC, registers the platform's services, runs the bootstrap actions of the
-	/// setup's and the application's assemblies and initializes the application.
+	/// setup's and the application's assemblies, initializes the application and
+	/// then the platform's last steps.
 	/// </summary>
 	public abstract class MvxSetup
 	{
 		protected abstract IMvxApplication CreateApp();
 
 		protected virtual void InitializePlatformServices()
+		{
+		}
+
+		protected virtual void InitializeLastChance()
 		{
 		}
 
@@ -285,6 +290,7 @@ namespace Cirrious.MvvmCross.Platform
 				((IMvxBootstrapAction)Activator.CreateInstance(bootstrap)).Run();
 			Mvx.RegisterSingleton<IMvxApplication>(app);
 			app.Initialize();
+			InitializeLastChance();
 		}
 	}
 }
