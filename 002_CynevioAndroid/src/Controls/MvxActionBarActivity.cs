@@ -9,10 +9,7 @@ using Cirrious.MvvmCross.Binding.BindingContext;
 using Cirrious.MvvmCross.Binding.Droid.BindingContext;
 using Cirrious.MvvmCross.Binding.Droid.Views;
 using Cirrious.MvvmCross.Droid.Views;
-using Cirrious.MvvmCross.Logging;
 using Cirrious.MvvmCross.Platform;
-using Cirrious.MvvmCross.Platform.Exceptions;
-using Cirrious.MvvmCross.Platform.Platform;
 using Cirrious.MvvmCross.ViewModels;
 using Cirrious.MvvmCross.Views;
 

@@ -18,33 +18,33 @@ namespace Cynevio.Android.Converter
 
             switch (value)
             {
-                case Feed.FeedType.News_Operative_Goal:
-                case Feed.FeedType.News_Operative_Regular:
-                case Feed.FeedType.News_Operative_Shootout:
-                case Feed.FeedType.News_Operative_Singing:
+                case Feed.FeedType.Goal:
+                case Feed.FeedType.Headed_Goal:
+                case Feed.FeedType.PenaltyKick_Goal:
+                case Feed.FeedType.OwnGoal:
                     Drawable = 2130837639;
                     break;
-                case Feed.FeedType.News_Other:
+                case Feed.FeedType.Yellow_Card:
                     Drawable = 2130837638;
                     break;
-                case Feed.FeedType.TransferteFromField:
-                case Feed.FeedType.TransferteToField:
+                case Feed.FeedType.Substitution_Out:
+                case Feed.FeedType.Substitution_In:
                     Drawable = 2130837637;
                     break;
-                case Feed.FeedType.ClubNews:
+                case Feed.FeedType.Yellow_Red_Card:
                     Drawable = 2130837641;
                     break;
-                case Feed.FeedType.BabyNews:
+                case Feed.FeedType.Red_Card:
                     Drawable = 2130837640;
                     break;
                 // These types are mapped to 0 together with any unlisted type. Adding a case above
                 // moves a type out of this group.
-                case Feed.FeedType.News:
-				case Feed.FeedType.News_Operative_Hot:
-				case Feed.FeedType.News_Operative_Start:
-                case Feed.FeedType.News_Operative_Result:
-                case Feed.FeedType.BetTicker:
-                case Feed.FeedType.CupTicker:
+                case Feed.FeedType.Unknown:
+				case Feed.FeedType.Default:
+				case Feed.FeedType.Goal_Assist:
+                case Feed.FeedType.PenaltyKick_Missed:
+                case Feed.FeedType.Corner_Kick:
+                case Feed.FeedType.Team_Captain:
                 default:
                     Drawable = 0;
                     break;

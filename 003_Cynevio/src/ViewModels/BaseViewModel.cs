@@ -42,6 +42,13 @@ namespace Cynevio.ViewModels
             get { return NavMenuViewModel.Instance; }
         }
         /// <summary>
+        /// Zugriff auf die Seiteninfo (Tabelle, Spiele)
+        /// </summary>
+        public SideInfoViewModel CurrentSideInfoViewModel
+        {
+            get { return SideInfoViewModel.Instance; }
+        }
+        /// <summary>
         /// Navigationsmenütype (Home,Games,Press,...)
         /// </summary>
         public NavMenuViewModel.MenuType NavMenuType { get; set; }

@@ -1,0 +1,20 @@
+using Android.App;
+using Android.OS;
+
+namespace Cynevio.Android.Views
+{
+    /// <summary>
+    /// Tabelle page.
+    /// </summary>
+    [Activity]
+    internal class TableView : BaseView
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            SetContentView(Resource.Layout.view_table);
+            AddNavigation();
+            AddSideInfo();
+        }
+    }
+}
