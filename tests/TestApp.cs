@@ -44,6 +44,13 @@ namespace Cynevio.Tests
 		/// </summary>
 		public TestApp(bool keepSettings = false)
 		{
+			Fresh(keepSettings);
+			Initialize();
+		}
+
+		/// <summary>The club's shipped data, no stored rows and (unless kept) default settings.</summary>
+		public static void Fresh(bool keepSettings = false)
+		{
 			if (ClubAddress == null)
 			{
 				Environment.SetEnvironmentVariable("HOME", Folder);
@@ -55,9 +62,8 @@ namespace Cynevio.Tests
 			File.Copy(Path.Combine(AppContext.BaseDirectory, "club.json"), DataFile, true);
 			foreach (var settings in keepSettings ? new string[0] : Directory.GetFiles(Folder, "Cynevio.Settings.json", SearchOption.AllDirectories))
 				File.Delete(settings);
-			Online();
+			Proxy.Address = new Uri(ClubAddress);
 			RepositoryServiceBase.ClearDatabase();
-			Initialize();
 		}
 
 		protected override IMvxApplication CreateApp()
@@ -112,11 +118,6 @@ namespace Cynevio.Tests
 			Until(() => Shown.Count > 0);
 			lock (Shown)
 				return Shown.Last();
-		}
-
-		public void Online()
-		{
-			Proxy.Address = new Uri(ClubAddress);
 		}
 
 		/// <summary>Requests are refused.</summary>
