@@ -193,11 +193,6 @@ namespace Android.OS
 			object value;
 			return Values.TryGetValue(key, out value) && value is int ? (int)value : defaultValue;
 		}
-
-		public void PutString(string key, string value)
-		{
-			Values[key] = value;
-		}
 	}
 
 	/// <summary>Posts to the main loop.</summary>
@@ -320,10 +315,9 @@ namespace Android.Content
 			Android.App.Phone.StartActivity(intent);
 		}
 
-		public ComponentName StartService(Intent intent)
+		public void StartService(Intent intent)
 		{
 			Android.App.Phone.StartService(intent);
-			return null;
 		}
 
 		public object GetSystemService(string name)
@@ -344,17 +338,9 @@ namespace Android.Content
 		}
 	}
 
-	public class ComponentName : Java.Lang.Object
-	{
-	}
-
 	public abstract class BroadcastReceiver : Java.Lang.Object
 	{
 		public abstract void OnReceive(Context context, Intent intent);
-	}
-
-	public interface IDialogInterface
-	{
 	}
 }
 
@@ -415,7 +401,6 @@ namespace Android.App
 		}
 
 		public Intent Intent { get; set; }
-		public bool IsFinishing { get; private set; }
 		public Window Window { get { return m_Window; } }
 		public IWindowManager WindowManager { get { return new WindowManager(); } }
 		public IMenu OptionsMenu { get { return m_Menu; } }
@@ -469,18 +454,12 @@ namespace Android.App
 
 		public void Finish()
 		{
-			IsFinishing = true;
 			Phone.Finish(this);
 		}
 
 		public void StartActivityForResult(Intent intent, int requestCode)
 		{
 			StartActivity(intent);
-		}
-
-		public void RunOnUiThread(Action action)
-		{
-			Phone.Post(action);
 		}
 
 		internal void CreateOptionsMenu()

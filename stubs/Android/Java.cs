@@ -211,19 +211,9 @@ namespace Android.Runtime
 			return Call(handle, method, args) as bool? ?? false;
 		}
 
-		public static bool CallNonvirtualBooleanMethod(IntPtr handle, IntPtr klass, IntPtr method, params JValue[] args)
-		{
-			return CallBooleanMethod(handle, method, args);
-		}
-
 		public static int CallIntMethod(IntPtr handle, IntPtr method, params JValue[] args)
 		{
 			return Call(handle, method, args) as int? ?? 0;
-		}
-
-		public static int CallNonvirtualIntMethod(IntPtr handle, IntPtr klass, IntPtr method, params JValue[] args)
-		{
-			return CallIntMethod(handle, method, args);
 		}
 
 		public static IntPtr CallObjectMethod(IntPtr handle, IntPtr method, params JValue[] args)

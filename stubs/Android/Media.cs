@@ -216,12 +216,6 @@ namespace Android.Media
 		{
 			Volume = left;
 		}
-
-		/// <summary>The stream ends.</summary>
-		public void Complete()
-		{
-			Phone.Post(() => Completion?.Invoke(this, EventArgs.Empty));
-		}
 	}
 }
 

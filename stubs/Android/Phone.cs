@@ -253,12 +253,6 @@ namespace Android.App
 			});
 		}
 
-		public static T Service<T>() where T : Service
-		{
-			lock (m_Services)
-				return m_Services.Values.OfType<T>().FirstOrDefault();
-		}
-
 		/// <summary>Hands the intent to each receiver and service whose filter names its action.</summary>
 		public static void Broadcast(Intent intent)
 		{

@@ -200,7 +200,6 @@ namespace Android.Views
 		public int Id { get; set; }
 		public ViewGroup Parent { get; internal set; }
 		public ViewStates Visibility { get; set; }
-		public object Tag { get; set; }
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
 		public int Width { get; private set; }
 		public int Height { get; private set; }
@@ -347,12 +346,6 @@ namespace Android.Views
 		{
 			m_Children.Remove(child);
 			child.Parent = null;
-		}
-
-		public void RemoveAllViews()
-		{
-			foreach (var child in m_Children.ToList())
-				RemoveView(child);
 		}
 
 		public override View Find(Func<View, bool> match)
@@ -587,11 +580,6 @@ namespace Android.Widget
 		protected RelativeLayout(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 	}
 
-	public class ScrollView : FrameLayout
-	{
-		public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-	}
-
 	public class TextView : View
 	{
 		public TextView(Context context) : base(context) { }
@@ -653,7 +641,6 @@ namespace Android.Widget
 		public sealed class ScaleType
 		{
 			public static readonly ScaleType Matrix = new ScaleType();
-			public static readonly ScaleType CenterCrop = new ScaleType();
 		}
 
 		public ImageView(Context context) : base(context) { }

@@ -60,7 +60,6 @@ namespace Cirrious.MvvmCross.Plugins.Network.Rest
 	public class MvxDecodedRestResponse<T>
 	{
 		public T Result { get; set; }
-		public HttpStatusCode StatusCode { get; set; }
 	}
 
 	public interface IMvxJsonRestClient
@@ -90,7 +89,6 @@ namespace Cirrious.MvvmCross.Plugins.Network.Rest
 					using (var reply = await Client.SendAsync(message))
 					{
 						var body = await reply.Content.ReadAsStringAsync();
-						response.StatusCode = reply.StatusCode;
 						reply.EnsureSuccessStatusCode();
 						response.Result = body.Trim().Length == 0 ? default(T) : JToken.Parse(body).ToObject<T>();
 					}

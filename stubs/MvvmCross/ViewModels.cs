@@ -91,7 +91,6 @@ namespace Cirrious.MvvmCross.ViewModels
 	{
 		public Type ViewModelType { get; set; }
 		public IDictionary<string, string> ParameterValues { get; set; }
-		public IDictionary<string, string> PresentationValues { get; set; }
 		public MvxRequestedBy RequestedBy { get; set; }
 
 		public MvxViewModelRequest(Type viewModelType, IDictionary<string, string> parameterValues,
@@ -99,7 +98,6 @@ namespace Cirrious.MvvmCross.ViewModels
 		{
 			ViewModelType = viewModelType;
 			ParameterValues = parameterValues ?? new Dictionary<string, string>();
-			PresentationValues = presentationValues ?? new Dictionary<string, string>();
 			RequestedBy = requestedBy;
 		}
 	}
