@@ -62,6 +62,16 @@ namespace Cynevio.Tests
 		}
 
 		[Fact]
+		public void StaticImagesAndContentLoadByTheirType()
+		{
+			var images = m_App.Resolve<IImageDataService>();
+			Assert.Equal("table", TestApp.Answer<StaticImage>((ok, error) => images.Get(StaticImage_Type.Table, ok, error, false)).Type);
+			Assert.NotNull(TestApp.Answer<StaticImage>((ok, error) => images.Get(StaticImage_Type.Random, ok, error, false)));
+			var content = m_App.Resolve<IContentDataService>();
+			Assert.Equal("HISTORIE", TestApp.Answer<StaticContent>((ok, error) => content.Get(StaticContent_Type.History, ok, error, false)).Title);
+		}
+
+		[Fact]
 		public void AnyOtherErrorReachesTheErrorCallback()
 		{
 			var news = m_App.Resolve<INewsDataService>();
