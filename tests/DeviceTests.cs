@@ -76,8 +76,10 @@ namespace Cynevio.Tests
 			Start(answer: false);
 			Assert.True(Recorded("video", "android.resource://"));
 			Assert.Equal("NewsListView", TopView);
-			Assert.Contains("Weihnachtsfeier im Stadion", PhoneDevice.Screen());
+			TestApp.Until(() => PhoneDevice.Screen().Contains("Weihnachtsfeier im Stadion"));
 			m_Device.Do("tap Nein");
+			m_Device.Do("scroll news_list_view 8");
+			TestApp.Until(() => PhoneDevice.Screen().Contains("[11] | <http://www.clubapp.example/images/news1_thumb.jpg> | 01.11.2026 | Sieg im Derby"));
 			Assert.False(Settings.ShowVideoEnable);
 
 			Start(answer: false);
@@ -124,13 +126,13 @@ namespace Cynevio.Tests
 			foreach (var panel in new[] { "sideinfo_ticker:TickerView", "sideinfo_radio:RadioView", "sideinfo_report:NewsListView" })
 			{
 				m_Device.Do("option action_sideinfo");
-				Assert.Contains("FC Beispielstadt | 18 | 35:15 | +20 | 40", PhoneDevice.Screen());
+				TestApp.Until(() => PhoneDevice.Screen().Contains("FC Beispielstadt | 18 | 35:15 | +20 | 40"));
 				m_Device.Do("tap " + panel.Split(':')[0]);
 				Assert.Equal(panel.Split(':')[1], TopView);
 			}
 
 			m_Device.Do("tap news_list_view 2");
-			Assert.Contains("Remis gegen Westdorf: Der SV Musterstadt berichtet.", PhoneDevice.Screen());
+			TestApp.Until(() => PhoneDevice.Screen().Contains("Remis gegen Westdorf: Der SV Musterstadt berichtet."));
 		}
 
 		[Fact]
@@ -141,7 +143,7 @@ namespace Cynevio.Tests
 			Assert.True(Recorded("notification", "SOLVIZA: Neuer Spielbericht -> NewsListView (NewsID=11)"));
 			m_Device.Do("notification");
 			Assert.Equal("NewsDetailView", TopView);
-			Assert.Contains("Spielbericht: 3:1 gegen Nordhausen: Der SV Musterstadt berichtet.", PhoneDevice.Screen());
+			TestApp.Until(() => PhoneDevice.Screen().Contains("Spielbericht: 3:1 gegen Nordhausen: Der SV Musterstadt berichtet."));
 
 			m_Device.Do("push Tor! {\"type\":1,\"_ref\":0}");
 			m_Device.Do("notification");

@@ -115,11 +115,11 @@ namespace Cynevio.ViewModels
                 Page<SettingsViewModel>("EINSTELLUNGEN", MenuType.Settings),
                 Page<ImprintViewModel>("IMPRESSUM", MenuType.Imprint)
             };
-            linkDataService.GetCollection(links =>
+            linkDataService.GetCollection(links => InvokeOnMainThread(() =>
             {
                 foreach (var link in links)
                     MenuItems.Add(new MenuItem { Title = link.Label, Url = link.Link_Ref, ViewModelType = typeof(ExternalViewModel) });
-            }, OnError, false);
+            }), OnError, false);
         }
 
         private static MenuItem Page<TViewModel>(string title, MenuType type)

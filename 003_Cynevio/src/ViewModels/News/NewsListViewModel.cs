@@ -54,13 +54,14 @@ namespace Cynevio.ViewModels.News
         }
 
         /// <summary>
-        /// The first page replaces the list, a later one is appended.
+        /// The first page replaces the list, a later one is appended (on the main thread, where the
+        /// list is shown).
         /// </summary>
         private void DoLoadData(int offset, bool IgnoreCache)
         {
             if (Lock_Refresh()) //Abfrage ob Refresh schon im Prozess, wenn ja dann return
                 return;
-            m_DataService.GetCollection(m_PageSize, offset, (List<Domains.News> page) =>
+            m_DataService.GetCollection(m_PageSize, offset, (List<Domains.News> page) => InvokeOnMainThread(() =>
             {
                 if (offset == 0 || NewsList == null)
                     NewsList = new ObservableCollection<Domains.News>(page);
@@ -68,7 +69,7 @@ namespace Cynevio.ViewModels.News
                     foreach (var news in page)
                         NewsList.Add(news);
                 Unlock_Refresh();
-            }, OnError, IgnoreCache);
+            }), OnError, IgnoreCache);
         }
 
         private void OpenNews(Domains.News news)
