@@ -257,9 +257,9 @@ namespace Cirrious.MvvmCross.ViewModels
 namespace Cirrious.MvvmCross.Platform
 {
 	/// <summary>
-	/// Builds a new IoC, registers the platform's services, runs the bootstrap actions of the
-	/// setup's and the application's assemblies, initializes the application and
-	/// then the platform's last steps.
+	/// Builds a new IoC and the application, registers the platform's services, runs the
+	/// bootstrap actions of the setup's and the application's assemblies, initializes the
+	/// application and then the platform's last steps.
 	/// </summary>
 	public abstract class MvxSetup
 	{
@@ -277,8 +277,9 @@ namespace Cirrious.MvvmCross.Platform
 		{
 			MvxSimpleIoCContainer.Initialize();
 			Mvx.RegisterSingleton<IMvxViewModelLoader>(new MvxViewModelLoader());
-			InitializePlatformServices();
 			var app = CreateApp();
+			Mvx.RegisterSingleton<IMvxApplication>(app);
+			InitializePlatformServices();
 			var appAssembly = app.GetType().Assembly;
 			var assemblies = appAssembly.GetReferencedAssemblies().Select(Assembly.Load)
 				.Concat(new[] { GetType().Assembly, appAssembly }).Distinct();
@@ -286,7 +287,6 @@ namespace Cirrious.MvvmCross.Platform
 				.Where(t => typeof(IMvxBootstrapAction).IsAssignableFrom(t));
 			foreach (var bootstrap in bootstraps)
 				((IMvxBootstrapAction)Activator.CreateInstance(bootstrap)).Run();
-			Mvx.RegisterSingleton<IMvxApplication>(app);
 			app.Initialize();
 			InitializeLastChance();
 		}

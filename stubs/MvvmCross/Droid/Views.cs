@@ -220,7 +220,7 @@ namespace Cirrious.MvvmCross.Droid.Platform
 		/// <summary>The setup's own assembly and the application's.</summary>
 		protected virtual IEnumerable<Assembly> ValueConverterAssemblies
 		{
-			get { return new[] { GetType().Assembly, CreateApp().GetType().Assembly }; }
+			get { return new[] { GetType().Assembly, Mvx.Resolve<IMvxApplication>().GetType().Assembly }; }
 		}
 	}
 }
