@@ -78,14 +78,28 @@ namespace Cynevio.Tests
 			Assert.Throws<HttpRequestException>(() => TestApp.Answer<News>((ok, error) => news.Get(99, ok, error)));
 		}
 
+		/// <summary>Ends the app's process: the shared connection is closed, as at a new start.</summary>
+		private class Process : RepositoryServiceBase
+		{
+			private Process() : base(null, null) { }
+
+			public static void End()
+			{
+				m_Connection.Dispose();
+				m_Connection = null;
+			}
+		}
+
 		[Fact]
-		public void CleanupRemovesRowsPastTheirTablesLifetimeAndClearDropsTheTables()
+		public void EachStartRemovesRowsPastTheirTablesLifetimeAndClearDropsTheTables()
 		{
 			var repository = m_App.Resolve<ITeamRepositoryService>();
 			repository.Insert(new Team { ID = 1, Name = "alt", Timestamp = DateTime.Now.AddDays(-100) });
 			repository.Insert(new Team { ID = 2, Name = "neu" });
 
-			RepositoryServiceBase.CleanupDatabase();
+			Process.End();
+			m_App.Initialize();
+			repository = m_App.Resolve<ITeamRepositoryService>();
 			Assert.Equal(new[] { "neu" }, repository.FindAll().Select(t => t.Name));
 
 			RepositoryServiceBase.ClearDatabase();

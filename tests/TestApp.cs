@@ -59,7 +59,7 @@ namespace Cynevio.Tests
 				server.StartAsync().Wait();
 				ClubAddress = server.Urls.First();
 			}
-			File.Copy(Path.Combine(AppContext.BaseDirectory, "club.json"), DataFile, true);
+			Write(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "club.json")));
 			foreach (var settings in keepSettings ? new string[0] : Directory.GetFiles(Folder, "Cynevio.Settings.json", SearchOption.AllDirectories))
 				File.Delete(settings);
 			Proxy.Address = new Uri(ClubAddress);
@@ -158,14 +158,21 @@ namespace Cynevio.Tests
 		{
 			var text = File.ReadAllText(DataFile);
 			Assert.Contains(from, text);
-			File.WriteAllText(DataFile, text.Replace(from, to));
+			Write(text.Replace(from, to));
+		}
+
+		/// <summary>Replaces the data file at once, while the club web service may be reading it.</summary>
+		private static void Write(string text)
+		{
+			File.WriteAllText(DataFile + ".new", text);
+			File.Move(DataFile + ".new", DataFile, true);
 		}
 
 		public static void EditData(Action<JObject> change)
 		{
 			var data = JObject.Parse(File.ReadAllText(DataFile));
 			change(data);
-			File.WriteAllText(DataFile, data.ToString());
+			Write(data.ToString());
 		}
 
 		/// <summary>Waits for what the app loads in the background.</summary>

@@ -2,6 +2,7 @@ using System;
 using Cirrious.MvvmCross.ViewModels;
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.IoC;
+using Cirrious.MvvmCross.Community.Plugins.Sqlite;
 using Cynevio.Utils;
 using Cynevio.ViewModels;
 using Cynevio.ViewModels.News;
@@ -90,7 +91,9 @@ namespace Cynevio {
 			Mvx.RegisterSingleton<IErrorReporter> (errorApplicationObject);
 			Mvx.RegisterSingleton<IErrorSource> (errorApplicationObject);
 
-			// Runs on every start, after the app start view model is registered.
+			// Runs on every start, after the app start view model is registered; the shared
+			// connection is opened first, since the repositories are built only when first used.
+			new CoreData.Services.Repository.RepositoryServiceBase(Mvx.Resolve<ISQLiteConnectionFactory>(), Mvx.Resolve<CoreData.Services.IStorageService>());
 			CoreData.Services.Repository.RepositoryServiceBase.CleanupDatabase();
 		}
 	}
