@@ -136,6 +136,25 @@ namespace Cynevio.Tests
 		}
 
 		[Fact]
+		public void ATapOnANewsLinkOpensItsPageAndAnEmptyLinkNone()
+		{
+			TestApp.EditData("\"link\": \"http://www.sv-musterstadt.example/news/11\"", "\"link\": \"http://www.sv-musterstadt.example/news/11\"}, {\"link\": \"\"");
+			Start();
+			TestApp.Until(() => PhoneDevice.Screen().Contains("Weihnachtsfeier im Stadion"));
+			m_Device.Do("tap news_list_view 0");
+			TestApp.Until(() => PhoneDevice.Screen().Contains("[1] | http://www.sv-musterstadt.example/tickets"));
+			m_Device.Do("tap news_links 1");
+			Assert.True(Recorded("webpage", "http://www.sv-musterstadt.example/tickets"));
+			m_Device.Do("back");
+			Assert.Equal("NewsListView", TopView);
+
+			m_Device.Do("tap news_list_view 1");
+			TestApp.Until(() => PhoneDevice.Screen().Contains("Spielbericht: 3:1 gegen Nordhausen: Der SV Musterstadt berichtet."));
+			m_Device.Do("tap news_links 1");
+			Assert.Single(Phone.Records, r => r.Kind == "webpage");
+		}
+
+		[Fact]
 		public void APushPostsANotificationThatOpensTheNewsTheTickerOrTheList()
 		{
 			Start();

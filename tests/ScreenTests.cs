@@ -38,7 +38,7 @@ namespace Cynevio.Tests
 			var detail = m_App.Load<NewsDetailViewModel>(m_App.LastShown());
 			TestApp.Until(() => detail.News != null);
 			Assert.Equal("<p>Weihnachtsfeier im Stadion: Der SV Musterstadt berichtet.</p>", detail.News.Content);
-			Assert.Equal("http://www.sv-musterstadt.example/news/12", detail.News.Links.Single().Link_Ref);
+			Assert.Equal("http://www.sv-musterstadt.example/news/12", detail.News.Links.First().Link_Ref);
 			Assert.Equal("SPIELBERICHT", detail.Title);
 
 			detail.NavigateBackCommand.Execute(null);

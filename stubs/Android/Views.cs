@@ -11,6 +11,7 @@ using Android.Content.Res;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Runtime;
+using Android.Text.Util;
 using Android.Util;
 using Android.Views;
 using Android.Views.Animations;
@@ -522,6 +523,8 @@ namespace Android.Views
 			var text = attrs.GetAttributeValue(Android.NamespaceName, "text");
 			if (text != null && view is Android.Widget.TextView)
 				((Android.Widget.TextView)view).Text = text;
+			if (attrs.GetAttributeValue(Android.NamespaceName, "autoLink") == "web" && view is Android.Widget.TextView)
+				((Android.Widget.TextView)view).AutoLinkMask = MatchOptions.WebUrls;
 			foreach (var child in element.Elements())
 				((ViewGroup)view).AddView(Create(child));
 			return view;
@@ -544,6 +547,15 @@ namespace Android.Views
 	public class InflateException : Exception
 	{
 		public InflateException(string message) : base(message) { }
+	}
+}
+
+namespace Android.Text.Util
+{
+	[Flags]
+	public enum MatchOptions
+	{
+		WebUrls = 1
 	}
 }
 
@@ -586,6 +598,17 @@ namespace Android.Widget
 		public TextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
 		public string Text { get; set; }
+		public MatchOptions AutoLinkMask { get; set; }
+
+		/// <summary>A tap on a text that links web addresses opens its address in the browser.</summary>
+		public override bool PerformClick()
+		{
+			var link = System.Text.RegularExpressions.Regex.Match(Text ?? "", @"https?://\S+");
+			if ((AutoLinkMask & MatchOptions.WebUrls) == 0 || !link.Success)
+				return base.PerformClick();
+			Phone.Record("webpage", link.Value, link.Value);
+			return true;
+		}
 	}
 
 	public class Button : TextView

@@ -139,9 +139,21 @@ namespace StandIn
 			if (Phone.Dialog != null && Phone.Dialog.Buttons.ContainsKey(id))
 				Phone.Dialog.Click(id);
 			else if (position >= 0)
-				((AdapterView)View(id)).PerformItemClick(position);
+			{
+				// The row takes the tap where a view in it does (a link), else the list's item click.
+				var list = (Cirrious.MvvmCross.Binding.Droid.Views.MvxListView)View(id);
+				var row = list.ChildCount - list.Items.Count + position;
+				if (row >= list.ChildCount || !Takes(list.GetChildAt(row)))
+					list.PerformItemClick(position);
+			}
 			else
 				View(id).PerformClick();
+		}
+
+		private static bool Takes(View view)
+		{
+			var group = view as ViewGroup;
+			return group != null && Enumerable.Range(0, group.ChildCount).Any(i => Takes(group.GetChildAt(i))) || view.PerformClick();
 		}
 
 		/// <summary>Waits until the app is quiet, then prints the screen on top.</summary>
