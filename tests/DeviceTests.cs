@@ -111,6 +111,21 @@ namespace Cynevio.Tests
 		}
 
 		[Fact]
+		public void ASelectionLeavesTheMenusOfTheScreensBehindClosedAndLinksShowTheirIcons()
+		{
+			Start();
+			m_Device.Do("menu");
+			TestApp.Until(() => PhoneDevice.Screen().Contains("<nav_jobs.png> | JOBS"));
+			m_Device.Do("tap nav_menu_list 3");
+			m_Device.Do("menu");
+			m_Device.Do("tap nav_menu_list 4");
+			m_Device.Do("back");
+			m_Device.Do("back");
+			Assert.Equal("NewsListView", TopView);
+			Assert.False(Menu(0).IsMenuShowing);
+		}
+
+		[Fact]
 		public void MenuAndSidePanelReachEveryScreen()
 		{
 			Start();

@@ -54,13 +54,12 @@ namespace Cynevio.Android.Views
         }
 
         /// <summary>
-        /// Binding target: only a true value acts, and it toggles the nav menu rather than just
-        /// closing it.
+        /// Binding target: only a true value acts, and it closes the nav menu where it is open.
         /// </summary>
         public bool CloseNavMenu
         {
             get { return false; /*not needed*/ }
-            set { if (value) ToggleNavMenu(); }
+            set { if (value) Close_Nav_Menu(); }
         }
 
         /// <summary>

@@ -118,7 +118,9 @@ namespace Cynevio.ViewModels
             linkDataService.GetCollection(links => InvokeOnMainThread(() =>
             {
                 foreach (var link in links)
-                    MenuItems.Add(new MenuItem { Title = link.Label, Url = link.Link_Ref, ViewModelType = typeof(ExternalViewModel) });
+                    MenuItems.Add(new MenuItem { Title = link.Label, Url = link.Link_Ref, ViewModelType = typeof(ExternalViewModel),
+                        // A link whose label names a menu type shows that type's icon.
+                        Type = Enum.GetNames<MenuType>().Where(n => n.Equals(link.Label, StringComparison.OrdinalIgnoreCase)).Select(Enum.Parse<MenuType>).FirstOrDefault() });
             }), OnError, false);
         }
 
