@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Android.App;
 using Android.Content;
@@ -126,6 +127,30 @@ namespace Cynevio.Tests
 		}
 
 		[Fact]
+		public void TableAndPlanShowTheirColoursAndGamesScrolledToTheFavouriteAndTheLastGame()
+		{
+			TestApp.EditData(data =>
+			{
+				var table = (JArray)data["table"];
+				var events = (JArray)data["events"];
+				data["table"] = new JArray(table.Take(4));
+				data["table"][1]["favorite"] = 0;
+				data["table"][2]["favorite"] = 1;
+				data["events"] = new JArray(events[0], events[2], events[3], events[4]);
+			});
+			Start();
+			m_Device.Do("menu");
+			m_Device.Do("tap nav_menu_list 3");
+			TestApp.Until(() => PhoneDevice.Screen().Contains("table_list: list, scrolled to [2]"));
+			Assert.Contains("[2] | {bg #FFFAC2} | 3 | TuS Nordhausen {text #EE1C25} |", PhoneDevice.Screen());
+
+			m_Device.Do("menu");
+			m_Device.Do("tap nav_menu_list 2");
+			TestApp.Until(() => PhoneDevice.Screen().Contains("event_list: list, scrolled to [1]"));
+			Assert.Equal(2, Regex.Matches(PhoneDevice.Screen(), "   3. Liga, 18. Spieltag\n   2 - 1\n").Count);
+		}
+
+		[Fact]
 		public void MenuAndSidePanelReachEveryScreen()
 		{
 			Start();
@@ -141,7 +166,7 @@ namespace Cynevio.Tests
 			foreach (var panel in new[] { "sideinfo_ticker:TickerView", "sideinfo_radio:RadioView", "sideinfo_report:NewsListView" })
 			{
 				m_Device.Do("option action_sideinfo");
-				TestApp.Until(() => PhoneDevice.Screen().Contains("FC Beispielstadt | 18 | 35:15 | +20 | 40"));
+				TestApp.Until(() => PhoneDevice.Screen().Contains("FC Beispielstadt {text #000000} | 18 | 35:15 | +20 | 40"));
 				m_Device.Do("tap " + panel.Split(':')[0]);
 				Assert.Equal(panel.Split(':')[1], TopView);
 			}

@@ -23,6 +23,16 @@ namespace Android.Graphics
 	{
 		public int Argb;
 
+		public Color(byte r, byte g, byte b)
+		{
+			Argb = unchecked((int)0xFF000000) | r << 16 | g << 8 | b;
+		}
+
+		public override string ToString()
+		{
+			return "#" + (Argb & 0xFFFFFF).ToString("X6");
+		}
+
 		public static Color ParseColor(string text)
 		{
 			return new Color { Argb = Convert.ToInt32(text.TrimStart('#'), 16) };
@@ -210,6 +220,7 @@ namespace Android.Views
 		public int PaddingBottom { get; set; }
 		public bool DrawingCacheEnabled { get; set; }
 		public Drawable Background { get; private set; }
+		public Color? BackgroundColor { get; private set; }
 		public event EventHandler Click;
 
 		public View(Context context)
@@ -249,6 +260,11 @@ namespace Android.Views
 		public void SetBackgroundDrawable(Drawable drawable)
 		{
 			Background = drawable;
+		}
+
+		public void SetBackgroundColor(Color color)
+		{
+			BackgroundColor = color;
 		}
 
 		public void StartAnimation(Animation animation)
@@ -599,6 +615,12 @@ namespace Android.Widget
 
 		public string Text { get; set; }
 		public MatchOptions AutoLinkMask { get; set; }
+		public Color? TextColor { get; private set; }
+
+		public void SetTextColor(Color color)
+		{
+			TextColor = color;
+		}
 
 		/// <summary>A tap on a text that links web addresses opens its address in the browser.</summary>
 		public override bool PerformClick()
@@ -745,9 +767,14 @@ namespace Android.Widget
 			m_ScrollListener = listener;
 		}
 
-		/// <summary>Scrolls so that the item at position is the first one shown.</summary>
+		public int FirstVisiblePosition { get; private set; }
+
+		/// <summary>Scrolls so that the item at position is the first one shown; a negative one is ignored.</summary>
 		public void SetSelection(int position)
 		{
+			if (position < 0)
+				return;
+			FirstVisiblePosition = position;
 			if (m_ScrollListener != null)
 				m_ScrollListener.OnScroll(this, position, 5, ChildCount);
 		}

@@ -208,7 +208,8 @@ namespace StandIn
 			var list = view as AdapterView;
 			if (list != null && view is Cirrious.MvvmCross.Binding.Droid.Views.MvxListView)
 			{
-				text.AppendLine(indent + id + "list");
+				var first = ((AbsListView)list).FirstVisiblePosition;
+				text.AppendLine(indent + id + "list" + (first > 0 ? ", scrolled to [" + first + "]" : ""));
 				var header = list.ChildCount - ((Cirrious.MvvmCross.Binding.Droid.Views.MvxListView)view).Items.Count;
 				for (var i = header; i < list.ChildCount; i++)
 				{
@@ -218,8 +219,8 @@ namespace StandIn
 				}
 				return;
 			}
-			var line = Leaf(view);
-			if (line != null)
+			var line = (Leaf(view) + Colours(view)).Trim();
+			if (line != "")
 				text.AppendLine(indent + id + line);
 			var group = view as ViewGroup;
 			if (group != null && !(view is WebView))
@@ -229,13 +230,21 @@ namespace StandIn
 
 		private static void Leaves(View view, StringBuilder text)
 		{
-			var line = Leaf(view);
-			if (!string.IsNullOrEmpty(line))
+			var line = (Leaf(view) + Colours(view)).Trim();
+			if (line != "")
 				text.Append(" | " + line);
 			var group = view as ViewGroup;
 			if (group != null)
 				for (var i = 0; i < group.ChildCount; i++)
 					Leaves(group.GetChildAt(i), text);
+		}
+
+		/// <summary>A view's text and background colour where set.</summary>
+		private static string Colours(View view)
+		{
+			var text = view is TextView ? ((TextView)view).TextColor : null;
+			var colours = (text == null ? "" : " text " + text) + (view.BackgroundColor == null ? "" : " bg " + view.BackgroundColor);
+			return colours == "" ? "" : " {" + colours.Trim() + "}";
 		}
 
 		/// <summary>What a view shows, or null.</summary>

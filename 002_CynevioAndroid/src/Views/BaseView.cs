@@ -36,6 +36,7 @@ namespace Cynevio.Android.Views
         private SlidingMenu     m_Side_Info;
         private bool            m_SideInfoActive = false;
         private IMenuItem       m_RefreshItem    = null;
+        private ListView        m_ScrollList     = null;
 
         /// <summary>
         /// Write-only binding target: the getter is a placeholder, and each set shows or clears the
@@ -60,6 +61,16 @@ namespace Cynevio.Android.Views
         {
             get { return false; /*not needed*/ }
             set { if (value) Close_Nav_Menu(); }
+        }
+
+        /// <summary>
+        /// Write-only binding target of the pages that call ScrollListToElement: each set scrolls
+        /// their list to that element.
+        /// </summary>
+        public int ScrollToElement
+        {
+            get { return 0; /*not needed*/ }
+            set { if (m_ScrollList != null) m_ScrollList.SetSelection(value); }
         }
 
         /// <summary>
@@ -328,6 +339,15 @@ namespace Cynevio.Android.Views
             }
 
             m_SideInfoActive = true;
+        }
+
+        /// <summary>
+        /// Call after SetContentView: the list then follows the view model's ScrollToElementToggle.
+        /// </summary>
+        protected void ScrollListToElement(int listId)
+        {
+            m_ScrollList = FindViewById<ListView>(listId);
+            this.CreateBinding().For("ScrollToElement").To<BaseViewModel>(vm => vm.ScrollToElementToggle).Apply();
         }
 
         private void ToggleNavMenu()

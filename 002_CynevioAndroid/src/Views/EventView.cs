@@ -15,6 +15,7 @@ namespace Cynevio.Android.Views
             SetContentView(Resource.Layout.view_event);
             AddNavigation();
             AddSideInfo();
+            ScrollListToElement(Resource.Id.event_list);
         }
     }
 }

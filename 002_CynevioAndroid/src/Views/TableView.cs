@@ -15,6 +15,7 @@ namespace Cynevio.Android.Views
             SetContentView(Resource.Layout.view_table);
             AddNavigation();
             AddSideInfo();
+            ScrollListToElement(Resource.Id.table_list);
         }
     }
 }

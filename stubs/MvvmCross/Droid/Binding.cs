@@ -2,7 +2,8 @@
 // registry serves: layouts inflated within an activity apply each local:MvxBind against the data
 // context and keep the views in step on PropertyChanged; two-way Checked is written back; the
 // fluent CreateBinding() sets a property of the activity; MvxListView shows its ItemsSource
-// through its item template and runs ItemClick with the tapped item.
+// through its item template and runs ItemClick with the tapped item. The colour plugin
+// (Cirrious.MvvmCross.Plugins.Color) adds its NativeColor converter and colour targets.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -19,6 +20,8 @@ using Android.Widget;
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Converters;
 using Cirrious.CrossCore.Core;
+using Cirrious.CrossCore.Plugins;
+using Cirrious.CrossCore.UI;
 using Cirrious.MvvmCross.Binding.BindingContext;
 using Cirrious.MvvmCross.Binding.Droid.BindingContext;
 
@@ -49,6 +52,9 @@ namespace Cirrious.MvvmCross.Binding.BindingContext
 		private readonly List<Action> m_Unsubscribe = new List<Action>();
 		private object m_Source;
 		private object m_Value;
+
+		/// <summary>Target properties that a plugin adds, with how the target takes a value.</summary>
+		public static readonly Dictionary<string, Action<object, object>> CustomTargets = new Dictionary<string, Action<object, object>>();
 
 		public MvxBinding(object target, string targetProperty, string sourcePath, IMvxValueConverter converter)
 		{
@@ -110,6 +116,13 @@ namespace Cirrious.MvvmCross.Binding.BindingContext
 			if (m_Converter != null && value != null)
 				value = m_Converter.Convert(value, null, null, CultureInfo.CurrentCulture);
 			m_Value = value;
+			Action<object, object> custom;
+			if (CustomTargets.TryGetValue(m_TargetProperty, out custom))
+			{
+				if (value != null)
+					custom(m_Target, value);
+				return;
+			}
 			var target = m_Target.GetType().GetProperty(m_TargetProperty);
 			if (target == null || !target.CanWrite)
 				return;
@@ -190,6 +203,11 @@ namespace Cirrious.MvvmCross.Binding.Droid.BindingContext
 		{
 			foreach (var type in types.Where(t => typeof(IMvxValueConverter).IsAssignableFrom(t) && !t.IsAbstract))
 				m_Converters[type.Name.Replace("ValueConverter", "")] = (IMvxValueConverter)Activator.CreateInstance(type);
+		}
+
+		public void AddOrOverwrite(string name, IMvxValueConverter converter)
+		{
+			m_Converters[name] = converter;
 		}
 
 		public IMvxValueConverter Find(string name)
@@ -276,6 +294,28 @@ namespace Cirrious.MvvmCross.Binding.Droid.BindingContext
 		public static View BindingInflate(this IMvxBindingContextOwner owner, int resourceId, ViewGroup viewGroup)
 		{
 			return ((MvxAndroidBindingContext)owner.BindingContext).LayoutInflater.Inflate(resourceId, viewGroup);
+		}
+	}
+}
+
+namespace Cirrious.MvvmCross.Plugins.Color
+{
+	public class MvxNativeColorValueConverter : MvxValueConverter<MvxColor, Android.Graphics.Color>
+	{
+		protected override Android.Graphics.Color Convert(MvxColor value, Type targetType, object parameter, CultureInfo culture)
+		{
+			return new Android.Graphics.Color((byte)value.R, (byte)value.G, (byte)value.B);
+		}
+	}
+
+	/// <summary>The colour plugin: the NativeColor converter, a view's BackgroundColor and a text's TextColor.</summary>
+	public class PluginLoader : IMvxPluginLoader
+	{
+		public void EnsureLoaded()
+		{
+			Mvx.Resolve<MvxValueConverterRegistry>().AddOrOverwrite("NativeColor", new MvxNativeColorValueConverter());
+			MvxBinding.CustomTargets["BackgroundColor"] = (view, color) => ((View)view).SetBackgroundColor((Android.Graphics.Color)color);
+			MvxBinding.CustomTargets["TextColor"] = (view, color) => ((TextView)view).SetTextColor((Android.Graphics.Color)color);
 		}
 	}
 }
