@@ -248,21 +248,30 @@ namespace Cynevio.Tests
 		}
 
 		[Fact]
-		public void RadioPlaysPausesOnAShortFocusLossAndStopsForHeadphonesOrACall()
+		public void RadioShowsItsFixturesPlaysPausesOnAShortFocusLossAndStopsForHeadphonesOrACall()
 		{
 			Start();
 			m_Device.Do("menu");
 			m_Device.Do("tap nav_menu_list 5");
+			TestApp.Until(() =>
+			{
+				m_Device.Do("scroll radio_events 0");
+				return PhoneDevice.Screen().Contains("[0] | Sonntag, 22.11.2026 | 3. Liga, 16. Spieltag | SV Musterstadt | 3 - 1 | TuS Nordhausen");
+			});
 			m_Device.Do("tap radio_play");
 			Assert.True(Recorded("stream", "playing http://www.clubapp.example/radio/fanradio.mp3"));
 			Assert.True(Recorded("wifilock", "held"));
 			Assert.Contains("radio_stop: (Stop)", PhoneDevice.Screen());
+			m_Device.Do("back");
+			m_Device.Do("notification");
+			Assert.Equal("RadioView", TopView);
 
-			var audio = (AudioManager)Phone.Application.GetSystemService(Context.AudioService);
-			audio.ChangeFocus(AudioFocus.LossTransient);
-			TestApp.Until(() => Recorded("stream", "paused"));
-			audio.ChangeFocus(AudioFocus.Gain);
-			TestApp.Until(() => Phone.Records.Count(r => r.Kind == "stream" && r.Text.StartsWith("playing")) == 2);
+			m_Device.Do("focus LossTransient");
+			Assert.True(Recorded("stream", "paused"));
+			m_Device.Do("focus Gain");
+			Assert.Equal(2, Phone.Records.Count(r => r.Kind == "stream" && r.Text.StartsWith("playing")));
+			m_Device.Do("focus LossTransientCanDuck");
+			Assert.True(Recorded("stream", "volume 10%"));
 			m_Device.Do("broadcast " + AudioManager.ActionAudioBecomingNoisy);
 			Assert.True(Recorded("stream", "stopped"));
 			Assert.True(Recorded("wifilock", "released"));

@@ -215,6 +215,7 @@ namespace Android.Media
 		public void SetVolume(float left, float right)
 		{
 			Volume = left;
+			Phone.Record("stream", "volume " + Math.Round(left * 100) + "% " + m_Source, this);
 		}
 	}
 }
@@ -310,10 +311,22 @@ namespace Android.Gms.Common
 
 namespace Android.Gms.Iid
 {
-	/// <summary>A token per sender id; it changes when the system refreshes the tokens.</summary>
+	/// <summary>
+	/// A token per sender id; it changes when the system refreshes the tokens. Its generation is
+	/// kept in the phone's home folder, as the phone keeps it across the app's starts.
+	/// </summary>
 	public class InstanceID : Java.Lang.Object
 	{
-		internal static int Generation = 1;
+		private static string GenerationFile
+		{
+			get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "instance-id"); }
+		}
+
+		internal static int Generation
+		{
+			get { return System.IO.File.Exists(GenerationFile) ? int.Parse(System.IO.File.ReadAllText(GenerationFile)) : 1; }
+			set { System.IO.File.WriteAllText(GenerationFile, value.ToString()); }
+		}
 
 		public static InstanceID GetInstance(Context context)
 		{

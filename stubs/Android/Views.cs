@@ -777,7 +777,16 @@ namespace Android.Widget
 			FirstVisiblePosition = position;
 			if (m_ScrollListener != null)
 				m_ScrollListener.OnScroll(this, position, 5, ChildCount);
+			RequestLayout();
 		}
+
+		/// <summary>The list lays out its rows on the main loop, after what asked for it.</summary>
+		public void RequestLayout()
+		{
+			Phone.Post(LayoutChildren);
+		}
+
+		protected virtual void LayoutChildren() { }
 	}
 
 	public class ListView : AbsListView

@@ -1,7 +1,8 @@
 // Stand-in for the phone: the one short example that does the phone's part and no more. It boots
 // the Android stand-in for the app, starts its launcher activity, prints each screen that opens
 // (activity, title, the values its bindings show, list items, an open side menu) and what the
-// platform records, and reads typed commands for what a user or the phone does.
+// platform records, and reads typed commands for what a user or the phone does (another app
+// taking or giving back the audio focus among them).
 using System;
 using System.IO;
 using System.Linq;
@@ -9,6 +10,7 @@ using System.Text;
 using Android.App;
 using Android.Content;
 using Android.Content.Res;
+using Android.Media;
 using Android.Runtime;
 using Android.Views;
 using Android.Webkit;
@@ -19,7 +21,8 @@ namespace StandIn
 	public class Device
 	{
 		public const string Help = "back | menu | option <item id> | tap <view id> [list position] | scroll <view id> <position>"
-			+ " | push <message> <custom json> | broadcast <action> [state] | notification | quit";
+			+ " | push <message> <custom json> | broadcast <action> [state] | notification"
+			+ " | focus <Gain|Loss|LossTransient|LossTransientCanDuck> | quit";
 
 		private readonly TextWriter m_Out;
 
@@ -100,8 +103,11 @@ namespace StandIn
 					Phone.Broadcast(intent);
 					break;
 				case "notification":
-					var notification = Phone.Records.Last(r => r.Kind == "notification").What as Notification;
+					var notification = Phone.Records.Last(r => r.What is Notification).What as Notification;
 					notification.ContentIntent.Send();
+					break;
+				case "focus":
+					((AudioManager)Phone.Application.GetSystemService(Context.AudioService)).ChangeFocus(Enum.Parse<AudioFocus>(arg));
 					break;
 				default:
 					throw new ArgumentException("unknown command; " + Help);

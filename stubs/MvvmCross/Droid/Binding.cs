@@ -2,7 +2,8 @@
 // registry serves: layouts inflated within an activity apply each local:MvxBind against the data
 // context and keep the views in step on PropertyChanged; two-way Checked is written back; the
 // fluent CreateBinding() sets a property of the activity; MvxListView shows its ItemsSource
-// through its item template and runs ItemClick with the tapped item. The colour plugin
+// through its item template (its rows laid out on the main loop after each change of it and
+// again on a scroll) and runs ItemClick with the tapped item. The colour plugin
 // (Cirrious.MvvmCross.Plugins.Color) adds its NativeColor converter and colour targets.
 using System;
 using System.Collections;
@@ -375,13 +376,13 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
 				m_ItemsSource = value;
 				if (m_ItemsSource is INotifyCollectionChanged)
 					((INotifyCollectionChanged)m_ItemsSource).CollectionChanged += OnCollectionChanged;
-				Render();
+				RequestLayout();
 			}
 		}
 
 		private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
 		{
-			Mvx.Resolve<IMvxMainThreadDispatcher>().RequestMainThreadAction(Render);
+			RequestLayout();
 		}
 
 		/// <summary>The item views, after the views that are not items (a header).</summary>
@@ -390,7 +391,8 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
 			get { return 0; }
 		}
 
-		private void Render()
+		/// <summary>Binds a row for each item, as the phone does when it lays the rows out.</summary>
+		protected override void LayoutChildren()
 		{
 			while (ChildCount > FirstItemView)
 				RemoveView(GetChildAt(FirstItemView));
