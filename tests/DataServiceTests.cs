@@ -85,8 +85,11 @@ namespace Cynevio.Tests
 
 			public static void End()
 			{
-				m_Connection.Dispose();
-				m_Connection = null;
+				lock (m_locker)
+				{
+					m_Connection.Dispose();
+					m_Connection = null;
+				}
 			}
 		}
 
@@ -94,13 +97,14 @@ namespace Cynevio.Tests
 		public void EachStartRemovesRowsPastTheirTablesLifetimeAndClearDropsTheTables()
 		{
 			var repository = m_App.Resolve<ITeamRepositoryService>();
-			repository.Insert(new Team { ID = 1, Name = "alt", Timestamp = DateTime.Now.AddDays(-100) });
-			repository.Insert(new Team { ID = 2, Name = "neu" });
+			repository.Insert(new Team { ID = 101, Name = "alt", Timestamp = DateTime.Now.AddDays(-100) });
+			repository.Insert(new Team { ID = 102, Name = "neu" });
 
 			Process.End();
 			m_App.Initialize();
 			repository = m_App.Resolve<ITeamRepositoryService>();
-			Assert.Equal(new[] { "neu" }, repository.FindAll().Select(t => t.Name));
+			Assert.Null(repository.Find(101));
+			Assert.Equal("neu", repository.Find(102).Name);
 
 			RepositoryServiceBase.ClearDatabase();
 			Assert.ThrowsAny<Exception>(() => repository.Count);
