@@ -78,6 +78,7 @@ namespace Cynevio.Tests
 			Assert.True(Recorded("video", "android.resource://"));
 			Assert.Equal("NewsListView", TopView);
 			TestApp.Until(() => PhoneDevice.Screen().Contains("Weihnachtsfeier im Stadion"));
+			Assert.Contains("[header] | <logo.png>", PhoneDevice.Screen());
 			m_Device.Do("tap Nein");
 			m_Device.Do("scroll news_list_view 8");
 			TestApp.Until(() => PhoneDevice.Screen().Contains("[11] | <http://www.clubapp.example/images/news1_thumb.jpg> | 01.11.2026 | Sieg im Derby"));
@@ -192,6 +193,16 @@ namespace Cynevio.Tests
 			TestApp.Until(() => PhoneDevice.Screen().Contains("Spielbericht: 3:1 gegen Nordhausen: Der SV Musterstadt berichtet."));
 			m_Device.Do("tap news_links 1");
 			Assert.Single(Phone.Records, r => r.Kind == "webpage");
+		}
+
+		[Fact]
+		public void TheImprintKeepsTheQuotesOfItsLinks()
+		{
+			Start();
+			m_Device.Do("menu");
+			m_Device.Do("tap nav_menu_list 8");
+			var web = (global::Android.Webkit.WebView)Phone.Top.Content.Find(v => v is global::Android.Webkit.WebView);
+			Assert.Contains("<a href=\"mailto:club@sv-musterstadt.example\">", web.Data);
 		}
 
 		[Fact]

@@ -19,6 +19,7 @@ namespace Cynevio.Android
 			public const int action_back = 2130837505;
 			public const int shadow = 2130837506;
 			public const int shadow_right = 2130837507;
+			public const int logo = 2130837508;
 			public const int nav_news = 2130837621;
 			public const int nav_fantasy_loten = 2130837623;
 			public const int nav_fantasy_raetselabend = 2130837624;

@@ -539,6 +539,9 @@ namespace Android.Views
 			var text = attrs.GetAttributeValue(Android.NamespaceName, "text");
 			if (text != null && view is Android.Widget.TextView)
 				((Android.Widget.TextView)view).Text = text;
+			var src = attrs.GetAttributeValue(Android.NamespaceName, "src");
+			if (src != null && view is Android.Widget.ImageView)
+				((Android.Widget.ImageView)view).SetImageDrawable(Context.Resources.GetDrawable(Resources.Reference(src)));
 			if (attrs.GetAttributeValue(Android.NamespaceName, "autoLink") == "web" && view is Android.Widget.TextView)
 				((Android.Widget.TextView)view).AutoLinkMask = MatchOptions.WebUrls;
 			foreach (var child in element.Elements())

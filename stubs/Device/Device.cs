@@ -217,11 +217,11 @@ namespace StandIn
 				var first = ((AbsListView)list).FirstVisiblePosition;
 				text.AppendLine(indent + id + "list" + (first > 0 ? ", scrolled to [" + first + "]" : ""));
 				var header = list.ChildCount - ((Cirrious.MvvmCross.Binding.Droid.Views.MvxListView)view).Items.Count;
-				for (var i = header; i < list.ChildCount; i++)
+				for (var i = 0; i < list.ChildCount; i++)
 				{
 					var leaves = new StringBuilder();
 					Leaves(list.GetChildAt(i), leaves);
-					text.AppendFormat("{0}  [{1}]{2}\n", indent, i - header, leaves);
+					text.AppendFormat("{0}  [{1}]{2}\n", indent, i < header ? "header" : (i - header).ToString(), leaves);
 				}
 				return;
 			}
