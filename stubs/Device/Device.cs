@@ -148,12 +148,18 @@ namespace StandIn
 			{
 				// The row takes the tap where a view in it does (a link), else the list's item click.
 				var list = (Cirrious.MvvmCross.Binding.Droid.Views.MvxListView)View(id);
-				var row = list.ChildCount - list.Items.Count + position;
+				var row = Header(list) + position;
 				if (row >= list.ChildCount || !Takes(list.GetChildAt(row)))
 					list.PerformItemClick(position);
 			}
 			else
 				View(id).PerformClick();
+		}
+
+		/// <summary>How many views stand before a list's item rows (a header).</summary>
+		private static int Header(Cirrious.MvvmCross.Binding.Droid.Views.MvxListView list)
+		{
+			return list.ChildCount - list.Items.Count;
 		}
 
 		private static bool Takes(View view)
@@ -216,7 +222,7 @@ namespace StandIn
 			{
 				var first = ((AbsListView)list).FirstVisiblePosition;
 				text.AppendLine(indent + id + "list" + (first > 0 ? ", scrolled to [" + first + "]" : ""));
-				var header = list.ChildCount - ((Cirrious.MvvmCross.Binding.Droid.Views.MvxListView)view).Items.Count;
+				var header = Header((Cirrious.MvvmCross.Binding.Droid.Views.MvxListView)view);
 				for (var i = 0; i < list.ChildCount; i++)
 				{
 					var leaves = new StringBuilder();
