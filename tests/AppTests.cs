@@ -2,8 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Cirrious.CrossCore;
+using Cirrious.MvvmCross.Community.Plugins.Sqlite;
 using Cirrious.MvvmCross.ViewModels;
+using CoreData.Services;
 using CoreData.Services.Network;
+using CoreData.Services.Network.QueryData;
+using CoreData.Services.Repository;
 using Cynevio.Domains;
 using Cynevio.Services.Network;
 using Cynevio.Services.Repository;
@@ -52,6 +56,8 @@ namespace Cynevio.Tests
 			var news = m_App.Resolve<INewsRepositoryService>();
 			news.InsertAll(new List<News> { new News { ID = 1, Create_Date = 100 }, new News { ID = 2, Create_Date = 300 }, new News { ID = 3, Create_Date = 200 } });
 			Assert.Equal(new[] { 3, 1 }, news.Paginate(2, 1).Select(n => n.ID));
+			var paginable = new PaginableRepositoryService<News>(Mvx.Resolve<ISQLiteConnectionFactory>(), Mvx.Resolve<IStorageService>());
+			Assert.Equal(3, new QueryCollection_Paginable<News>(null, 3, 0).Find(paginable).Count);
 
 			var events = m_App.Resolve<IEventRepositoryService>();
 			events.InsertAll(new List<Event> { new Event { ID = 1, Scheduled_At = 200 }, new Event { ID = 2, Scheduled_At = 100 } });

@@ -162,7 +162,7 @@ namespace CoreData.Services.Network
 			// Blocks a pool thread until one of the callbacks fires; if neither ever fires, the
 			// task never completes.
 			return Task.Run<T>(() => {
-				var result_handle = new AutoResetEvent(false);
+				using var result_handle = new AutoResetEvent(false);
 				Exception task_ex = null;
 				T task_result = default(T);
 				Get(
@@ -292,7 +292,7 @@ namespace CoreData.Services.Network
 		{
 			// Same blocking bridge as the single-item Get.
 			return Task.Run<List<T>>(() => {
-				var result_handle = new AutoResetEvent(false);
+				using var result_handle = new AutoResetEvent(false);
 				Exception task_ex = null;
 				List<T> task_result = null;
 				GetCollection(

@@ -8,7 +8,7 @@ using CoreData.Domains.Contracts;
 namespace CoreData.Services.Repository
 {
     public class PaginableRepositoryService<T> :
-        RepositoryService<T>
+        RepositoryService<T>, IPaginableRepositoryService<T>
         where T : EntityBase, new()
     {
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq.Expressions;
 
 using Cirrious.MvvmCross.Community.Plugins.Sqlite;
@@ -17,11 +18,24 @@ namespace Cynevio.Services.Repository
     /// </summary>
     public class TickerRepositoryService : PaginableRepositoryService<Ticker>, ITickerRepositoryService
     {
-        /// <summary>
-        /// Inherits paging from PaginableRepositoryService with no override of its own.
-        /// </summary>
         public TickerRepositoryService (ISQLiteConnectionFactory factory, IStorageService storage) : base(factory, storage)
         {
+        }
+
+        override public List<Ticker> Paginate(int limit, int offset)
+        {
+            lock (m_locker) {
+                return Paginate_Unsafe(limit, offset);
+            }
+        }
+
+        /// <summary>
+        /// Newest first by Scheduled_At, as the web service pages them, so offset 0 is the latest
+        /// ticker.
+        /// </summary>
+        List<Ticker> Paginate_Unsafe(int limit, int offset)
+        {
+            return m_Connection.Table<Ticker>().OrderByDescending(ticker => ticker.Scheduled_At).Skip(offset).Take(limit).ToList();
         }
     }
 }
