@@ -8,6 +8,7 @@ using Android.Content;
 using Android.Media;
 using Android.Runtime;
 using Cirrious.MvvmCross.Droid.Views;
+using Cynevio.Android.Controls;
 using Cynevio.Utils;
 using Cynevio.ViewModels.Ticker;
 using Newtonsoft.Json.Linq;
@@ -209,8 +210,9 @@ namespace Cynevio.Tests
 		public void APushPostsANotificationThatOpensTheNewsTheTickerOrTheList()
 		{
 			Start();
-			m_Device.Do("push Neuer Spielbericht {\"type\":0,\"_ref\":11}");
-			Assert.True(Recorded("notification", "SOLVIZA: Neuer Spielbericht -> NewsListView (NewsID=11)"));
+			m_Device.Do("push Neuer Spielbericht {\"type\":0,\"_ref\":12}");
+			m_Device.Do("push Neuer Spielbericht {\"type\":0,\"_ref\":11} chemie.wav");
+			Assert.True(Recorded("notification", "SOLVIZA: Neuer Spielbericht -> NewsListView (NewsID=11), sound android.resource://"));
 			m_Device.Do("notification");
 			Assert.Equal("NewsDetailView", TopView);
 			TestApp.Until(() => PhoneDevice.Screen().Contains("Spielbericht: 3:1 gegen Nordhausen: Der SV Musterstadt berichtet."));
@@ -281,16 +283,29 @@ namespace Cynevio.Tests
 			Assert.True(Recorded("stream", "paused"));
 			m_Device.Do("focus Gain");
 			Assert.Equal(2, Phone.Records.Count(r => r.Kind == "stream" && r.Text.StartsWith("playing")));
+			Assert.Equal(2, Phone.Records.Count(r => r.Kind == "foreground" && r.Text.StartsWith("StreamingService:")));
 			m_Device.Do("focus LossTransientCanDuck");
 			Assert.True(Recorded("stream", "volume 10%"));
 			m_Device.Do("broadcast " + AudioManager.ActionAudioBecomingNoisy);
 			Assert.True(Recorded("stream", "stopped"));
 			Assert.True(Recorded("wifilock", "released"));
+			Assert.True(Recorded("audiofocus", "abandoned by StreamingService"));
 			Assert.Contains("radio_play: (Play)", PhoneDevice.Screen());
 
 			m_Device.Do("tap radio_play");
 			m_Device.Do("broadcast android.intent.action.PHONE_STATE RINGING");
 			Assert.Equal(2, Phone.Records.Count(r => r.Kind == "stream" && r.Text.StartsWith("stopped")));
+		}
+
+		[Fact]
+		public void ImageViewsTakeTheirFrameBeforeTheirImageIsBound()
+		{
+			Start();
+			Phone.Run(() =>
+			{
+				new MvxStretchFitImageView(Phone.Top, null).Layout(0, 0, 300, 300);
+				new MvxImageViewTopCrop(Phone.Top, null).Layout(0, 0, 300, 300);
+			});
 		}
 
 		[Fact]

@@ -580,6 +580,7 @@ namespace Android.App
 		public string Title { get; set; }
 		public string Text { get; set; }
 		public PendingIntent ContentIntent { get; set; }
+		public Android.Net.Uri Sound { get; set; }
 
 		public void SetLatestEventInfo(Context context, string title, string text, PendingIntent intent)
 		{
@@ -590,7 +591,7 @@ namespace Android.App
 
 		public override string ToString()
 		{
-			return string.Format("{0}: {1} -> {2}", Title, Text, ContentIntent == null ? "" : ContentIntent.Intent.ToString());
+			return string.Format("{0}: {1} -> {2}{3}", Title, Text, ContentIntent == null ? "" : ContentIntent.Intent.ToString(), Sound == null ? "" : ", sound " + Sound);
 		}
 	}
 
@@ -617,18 +618,38 @@ namespace Android.App
 		UpdateCurrent = 0x08000000
 	}
 
+	/// <summary>
+	/// The system keeps one pending intent for a request code and an intent's target: asked again,
+	/// it hands out the kept one, with the new extras only under UpdateCurrent; a OneShot one is
+	/// gone once sent.
+	/// </summary>
 	public class PendingIntent : Java.Lang.Object
 	{
+		private static readonly List<PendingIntent> Kept = new List<PendingIntent>();
+		private int m_RequestCode;
+		private PendingIntentFlags m_Flags;
+
 		public Intent Intent { get; private set; }
 
 		public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags)
 		{
-			return new PendingIntent { Intent = intent };
+			lock (Kept)
+			{
+				var kept = Kept.FirstOrDefault(p => p.m_RequestCode == requestCode && p.Intent.Component == intent.Component && p.Intent.Action == intent.Action);
+				if (kept == null)
+					Kept.Add(kept = new PendingIntent { m_RequestCode = requestCode, m_Flags = flags, Intent = intent });
+				else if (flags.HasFlag(PendingIntentFlags.UpdateCurrent))
+					kept.Intent = intent;
+				return kept;
+			}
 		}
 
 		/// <summary>What a tap on the notification does.</summary>
 		public void Send()
 		{
+			if (m_Flags.HasFlag(PendingIntentFlags.OneShot))
+				lock (Kept)
+					Kept.Remove(this);
 			Phone.StartActivity(Intent);
 		}
 	}

@@ -130,6 +130,16 @@ namespace Android.Media
 			return AudioFocusRequest.Granted;
 		}
 
+		public AudioFocusRequest AbandonAudioFocus(IOnAudioFocusChangeListener listener)
+		{
+			if (FocusHolder == listener)
+			{
+				FocusHolder = null;
+				Phone.Record("audiofocus", "abandoned by " + listener.GetType().Name, listener);
+			}
+			return AudioFocusRequest.Granted;
+		}
+
 		/// <summary>Another app takes or gives back the focus.</summary>
 		public void ChangeFocus(AudioFocus change)
 		{
@@ -242,6 +252,7 @@ namespace Android.Support.V4.App
 			public Builder SetSmallIcon(int icon) { m_Notification.Icon = icon; return this; }
 			public Builder SetTicker(string text) { m_Notification.TickerText = new Java.Lang.String(text); return this; }
 			public Builder SetAutoCancel(bool autoCancel) { return this; }
+			public Builder SetSound(Android.Net.Uri sound) { m_Notification.Sound = sound; return this; }
 			public Builder SetContentTitle(string title) { m_Notification.Title = title; return this; }
 			public Builder SetContentText(string text) { m_Notification.Text = text; return this; }
 

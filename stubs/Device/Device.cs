@@ -21,7 +21,7 @@ namespace StandIn
 	public class Device
 	{
 		public const string Help = "back | menu | option <item id> | tap <view id> [list position] | scroll <view id> <position>"
-			+ " | push <message> <custom json> | broadcast <action> [state] | notification"
+			+ " | push <message> <custom json> [sound] | broadcast <action> [state] | notification"
 			+ " | focus <Gain|Loss|LossTransient|LossTransientCanDuck> | quit";
 
 		private readonly TextWriter m_Out;
@@ -93,7 +93,9 @@ namespace StandIn
 					var json = rest.IndexOf('{');
 					push.PutExtra("from", "gcm");
 					push.PutExtra("message", (json < 0 ? rest : rest.Substring(0, json)).Trim());
-					push.PutExtra("custom", json < 0 ? null : rest.Substring(json));
+					var end = rest.LastIndexOf('}') + 1;
+					push.PutExtra("custom", json < 0 ? null : rest.Substring(json, end - json));
+					push.PutExtra("sound", json < 0 || end == rest.Length ? null : rest.Substring(end).Trim());
 					Phone.Broadcast(push);
 					break;
 				case "broadcast":

@@ -24,10 +24,10 @@ namespace Cynevio.Android.Controls
 
 				_html = value;
 				
-				// Encoding then restoring the angle brackets, double quotes and ampersands keeps tags
-				// and their quoted attributes intact. Because &amp; is restored before &nbsp;, a
-				// literal &nbsp; in the input ends up as a space.
-				var markup = WebUtility.HtmlEncode(_html).Replace("&lt;", "<").Replace("&gt;", ">").Replace("&quot;", "\"").Replace("&amp;", "&").Replace("&nbsp;", " ");
+				// Encoding then restoring the angle brackets, double and single quotes and ampersands
+				// keeps tags and their quoted attributes intact. Because &amp; is restored before
+				// &nbsp;, a literal &nbsp; in the input ends up as a space.
+				var markup = WebUtility.HtmlEncode(_html).Replace("&lt;", "<").Replace("&gt;", ">").Replace("&quot;", "\"").Replace("&#39;", "'").Replace("&amp;", "&").Replace("&nbsp;", " ");
 				var toLoad = "<html><body style=\"text-align:justify\">" + markup + "</body></Html>";
 				LoadData(toLoad, "text/html", "utf-8");
 				UpdatedHtmlContent();

@@ -21,12 +21,17 @@ namespace Cynevio.Android.Controls
 
 		protected override bool SetFrame(int l, int t, int r, int b)
 		{
+			// Until an image is bound there is nothing to scale.
+			if (Drawable == null)
+				return base.SetFrame(l, t, r, b);
 			Matrix matrix = ImageMatrix;
 
 			float scaleFactor;
 
-			int viewWidth = Width - PaddingLeft - PaddingRight;
-			int viewHeight = Height - PaddingTop - PaddingBottom;
+			// The new frame's size: Width and Height still hold the old frame until
+			// base.SetFrame runs.
+			int viewWidth = r - l - PaddingLeft - PaddingRight;
+			int viewHeight = b - t - PaddingTop - PaddingBottom;
 			int drawableWidth = Drawable.IntrinsicWidth;
 			int drawableHeight = Drawable.IntrinsicHeight;
 

@@ -46,9 +46,13 @@ namespace Cynevio.Android.Controls
 		}
 		protected override bool SetFrame(int l, int t, int r, int b)
 		{
+			// Until an image is bound there is nothing to scale.
+			if (Drawable == null)
+				return base.SetFrame(l, t, r, b);
 			Matrix matrix = ImageMatrix;
 
-			int boundMinusPadding = Width - PaddingLeft - PaddingRight;
+			// The new frame's width: Width still holds the old frame until base.SetFrame runs.
+			int boundMinusPadding = r - l - PaddingLeft - PaddingRight;
 			int heightFromRatio = Drawable.IntrinsicWidth;
 			// Scale is padded width over intrinsic width. 1080 minus 2×20 padding over an 800-wide
 			// drawable gives 1.3.

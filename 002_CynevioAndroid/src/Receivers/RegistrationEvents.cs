@@ -163,7 +163,8 @@ namespace Cynevio.Android.Receivers
 			// Needed because the activity is started from a service context, not from an activity.
 			intent.AddFlags(ActivityFlags.NewTask);
 
-			var pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.OneShot);
+			// UpdateCurrent: a pending intent kept from an earlier push gets this push's extras.
+			var pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.OneShot | PendingIntentFlags.UpdateCurrent);
 
 			global::Android.Net.Uri soundUri = null;
 
@@ -180,6 +181,7 @@ namespace Cynevio.Android.Receivers
 					.SetSmallIcon(2130837650)
 					.SetTicker(message)
 					.SetAutoCancel(true)
+					.SetSound(soundUri)
 						.SetContentTitle("SOLVIZA")
 						.SetContentText(message)
 						.Build();

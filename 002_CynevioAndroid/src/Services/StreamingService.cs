@@ -23,7 +23,7 @@ namespace Cynevio.Android.Services
         public const string ActionPause = "de.talvarel.velvidor.PAUSE";
         public const string ActionStop = "de.talvarel.velvidor.STOP";
         // Static flag read by other code. It is set true only once playback has really started in
-        // Prepared, and cleared in Stop only if the player was playing.
+        // Prepared, and cleared in Stop.
         public static bool IsRadioStreaming = false;
 
         string mp3;
@@ -183,9 +183,9 @@ namespace Cynevio.Android.Services
             // service fresh.
             if (player == null) return;
 
+            IsRadioStreaming = false;
             if (player.IsPlaying)
             {
-                IsRadioStreaming = false;
                 player.Stop();
             }
             RadioView.ShowPlayBtn();
@@ -197,6 +197,7 @@ namespace Cynevio.Android.Services
             paused = false;
             StopForeground(true);
             ReleaseWifiLock();
+            audioManager.AbandonAudioFocus(this);
 		}
 
 		// Created lazily and dropped in ReleaseWifiLock, so each Play gets a fresh lock that is
@@ -226,21 +227,24 @@ namespace Cynevio.Android.Services
                 player.Release();
                 player = null;
             }
+            ReleaseWifiLock();
+            audioManager.AbandonAudioFocus(this);
         }
 
         public void OnAudioFocusChange(AudioFocus focusChange)
         {
             switch (focusChange)
             {
-                // Gain restarts playback after a transient pause and restores full volume after
-                // ducking.
+                // Gain restarts playback after a transient pause, with its notification, and
+                // restores full volume after ducking; a stopped player stays stopped.
                 case AudioFocus.Gain:
                     if (player == null) IntializePlayer();
 
-                    if (!player.IsPlaying)
+                    if (paused)
                     {
                         player.Start();
                         paused = false;
+                        StartForeground();
                     }
 
                     player.SetVolume(1.0f, 1.0f);//Turn it up!
