@@ -64,6 +64,10 @@ namespace Cynevio.Tests
 			ticker.RefreshFeeds();
 			TestApp.Until(() => ticker.CurrentTicker.Score_SecondHalf == "2 - 2");
 			Assert.Equal("Tor durch Karl Gast", ticker.CurrentFeeds[0].Feed_Content);
+
+			TestApp.EditData(data => data["tickers"] = new JArray());
+			ticker.RefreshData();
+			TestApp.Until(() => ticker.CurrentTicker == null && !ticker.Refresh_InProgress);
 		}
 
 		[Fact]

@@ -47,7 +47,7 @@ namespace Cynevio.Services
             return Task.Run (() => {
                 // The callbacks only Set the event, and WaitOne below turns the asynchronous
                 // client call into a blocking call inside the task.
-                var are = new AutoResetEvent (false);
+                using var are = new AutoResetEvent (false);
                 Exception taskException = null;
                 Device taskResult = null;
 
@@ -100,11 +100,16 @@ namespace Cynevio.Services
         public Task UnregisterDevice()
         {
             return Task.Run (() => {
-                var are = new AutoResetEvent (false);
+                using var are = new AutoResetEvent (false);
                 Exception taskException = null;
 
-                // Reads Settings.CurrentDevice.Id without a null check, so calling this before a
-                // successful registration throws inside the task.
+                // Without a registered device there is nothing to unregister, as in SubscribeChannel.
+                if (Settings.CurrentDevice == null)
+                {
+                    Mvx.Trace("Not registered for push, can not UnregisterDevice");
+                    return;
+                }
+
                 var request = new MvxRestRequest(
                     string.Format(
                         "{0}/register/{1}",

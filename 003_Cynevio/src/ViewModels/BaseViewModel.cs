@@ -126,9 +126,11 @@ namespace Cynevio.ViewModels
         private void Timer_Tick()
         {
             // Runs on the delayed timer callback and takes the same lock as the setter, so
-            // clearing the flag cannot interleave with a new refresh recording its start time.
+            // clearing the flag cannot interleave with a new refresh recording its start time; a
+            // refresh started meanwhile keeps the flag.
             lock (m_Last_Refresh_Lock)
-                Refresh_InProgress = false;
+                if (!m_Refresh_InProgress_Internal)
+                    Refresh_InProgress = false;
         }
 
         /// <summary>

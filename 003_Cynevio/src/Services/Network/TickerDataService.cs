@@ -73,10 +73,12 @@ namespace Cynevio.Services.Network
         {
             this.GetCollection(1, 0, delegate(System.Collections.Generic.List<Ticker> tickerList)
             {
-                // FirstOrDefault returns null when the list is empty, and reading ID then throws
-                // inside the callback.
+                // With no ticker at all the answer is null.
                 Ticker lastTickerData = tickerList.FirstOrDefault();
-                this.Get(lastTickerData.ID, success, error, false);
+                if (lastTickerData == null)
+                    success(null);
+                else
+                    this.Get(lastTickerData.ID, success, error, false);
             }, error, false, false);
         }
 

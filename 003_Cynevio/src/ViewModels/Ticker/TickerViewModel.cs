@@ -123,9 +123,9 @@ namespace Cynevio.ViewModels.Ticker
             this.m_TickerService.GetLastTicker(
                 (success) =>
                 {
-                    // Skips if the ticker was cleared meanwhile; the new ticker's data is not
-                    // checked to be the same match.
-                    if (this.CurrentTicker == null)
+                    // Skips if the ticker was cleared meanwhile or the service has none; the new
+                    // ticker's data is not checked to be the same match.
+                    if (this.CurrentTicker == null || success == null)
                         return;
 
                     this.CurrentTicker.Goals_Guest_FirstHalf = success.Goals_Guest_FirstHalf;
@@ -177,11 +177,11 @@ namespace Cynevio.ViewModels.Ticker
         /// </summary>
         private void LoadNewFeeds()
         {
-            // Starts a full reload but does not return, so with no ticker the code below still
-            // runs.
+            // With no ticker a full reload runs instead; it loads the feeds once it finds one.
             if (this.CurrentTicker == null)
             {
                 InitialLoadTicker();
+                return;
             }
 
             if (Lock_Refresh()) //Abfrage ob Refresh schon im Prozess, wenn ja dann return
@@ -241,16 +241,16 @@ namespace Cynevio.ViewModels.Ticker
             // FormatFeeds copies only the list; the feed objects themselves get their text
             // overwritten.
             var loadedFeeds = FormatFeeds(feeds);
-            // When created fresh the server order is kept, but later each feed is inserted at 0,
-            // so a batch ends up reversed there.
+            // The server order (newest first) is kept: later batches are inserted at 0 from their
+            // oldest feed on, so the batch's newest ends on top.
             if (this.CurrentFeeds == null)
                 this.CurrentFeeds = new ObservableCollection<Domains.Feed>(loadedFeeds); //Wenn Liste leer to create 
             else
-                foreach (Domains.Feed feed in loadedFeeds)
+                foreach (Domains.Feed feed in Enumerable.Reverse(loadedFeeds))
                     this.CurrentFeeds.Insert(0, feed); //Jeden Feed einfügen an Index 0
 
-            // InsertRange keeps batch order, so CurrentTicker.Feeds and CurrentFeeds can differ in
-            // order after a poll.
+            // InsertRange keeps batch order too, so CurrentTicker.Feeds and CurrentFeeds stay in
+            // the same order.
             if (this.CurrentTicker.Feeds == null)
                 this.CurrentTicker.Feeds = new List<Domains.Feed>(loadedFeeds); //Wenn Liste leer to create
             else
