@@ -1,5 +1,5 @@
 // Written by hand in the form that the Android build generates: the ids of the app's resources.
-// The drawable ids that the code uses by number keep their values.
+// The drawable ids keep the values that the converters and notifications were first built with.
 [assembly: global::Android.Runtime.ResourceDesignerAttribute("Cynevio.Android.Resource", IsApplication=true)]
 
 namespace Cynevio.Android

@@ -6,7 +6,7 @@ using Cynevio.ViewModels;
 namespace Cynevio.Android.Converter
 {
 	/// <summary>
-	/// Maps each menu type to a fixed integer. Unlisted types get 0, which
+	/// Maps each menu type to its drawable. Unlisted types get 0, which
 	/// MvxImageView_ResIcon.Drawable_Resource treats as clearing the image.
 	/// </summary>
 	public class NavIconValueConverter : MvxValueConverter<NavMenuViewModel.MenuType, int>
@@ -18,61 +18,60 @@ namespace Cynevio.Android.Converter
 			switch (value)
 			{
 				case NavMenuViewModel.MenuType.Ticker:
-					Drawable = 2130837626;
+					Drawable = Resource.Drawable.nav_ticker;
 					break;
 				case NavMenuViewModel.MenuType.News:
-					Drawable = 2130837621;
+					Drawable = Resource.Drawable.nav_news;
 					break;
                 case NavMenuViewModel.MenuType.Cup:
-                    Drawable = 2130837633;
+                    Drawable = Resource.Drawable.nav_cup;
                     break;
                 case NavMenuViewModel.MenuType.Radio:
-                    // Same value as the streaming service's notification icon.
-                    Drawable = 2130837632;
+                    // Also the streaming service's notification icon.
+                    Drawable = Resource.Drawable.nav_radio;
                     break;
                 case NavMenuViewModel.MenuType.BetTraining:
-                    Drawable = 2130837643;
+                    Drawable = Resource.Drawable.nav_bettraining;
                     break;
                 case NavMenuViewModel.MenuType.FantasyAnswersQuiz:
-                    Drawable = 2130837629;
+                    Drawable = Resource.Drawable.nav_fantasy_answersquiz;
                     break;
                 case NavMenuViewModel.MenuType.FantasyRanking:
-                    Drawable = 2130837631;
+                    Drawable = Resource.Drawable.nav_fantasy_ranking;
                     break;
                 case NavMenuViewModel.MenuType.FantasyImageRating:
-                    Drawable = 2130837636;
+                    Drawable = Resource.Drawable.nav_fantasy_imagerating;
                     break;
                 case NavMenuViewModel.MenuType.FantasyRaetselAbend:
-                    Drawable = 2130837624;
+                    Drawable = Resource.Drawable.nav_fantasy_raetselabend;
                     break;
                 case NavMenuViewModel.MenuType.FantasyWissensCup:
-                    Drawable = 2130837627;
+                    Drawable = Resource.Drawable.nav_fantasy_wissenscup;
                     break;
                 case NavMenuViewModel.MenuType.FantasyVideoPraediktor:
-                    Drawable = 2130837625;
+                    Drawable = Resource.Drawable.nav_fantasy_videopraediktor;
                     break;
-                // Settings and Impressum return the same value; change both if either icon should
-                // differ.
+                // Settings and Impressum share one icon; change both if either icon should differ.
                 case NavMenuViewModel.MenuType.Settings:
-                    Drawable = 2130837628;
+                    Drawable = Resource.Drawable.nav_settings;
                     break;
                 case NavMenuViewModel.MenuType.FantasyLoten:
-                    Drawable = 2130837623;
+                    Drawable = Resource.Drawable.nav_fantasy_loten;
                     break;
                 case NavMenuViewModel.MenuType.Gewinnspiele:
-                    Drawable = 2130837630;
+                    Drawable = Resource.Drawable.nav_gewinnspiele;
                     break;
                 case NavMenuViewModel.MenuType.Jobs:
-                    Drawable = 2130837645;
+                    Drawable = Resource.Drawable.nav_jobs;
                     break;
                 case NavMenuViewModel.MenuType.Tickets:
-                    Drawable = 2130837642;
+                    Drawable = Resource.Drawable.nav_tickets;
                     break;
                 case NavMenuViewModel.MenuType.Fanshop:
-                    Drawable = 2130837634;
+                    Drawable = Resource.Drawable.nav_fanshop;
                     break;
                 case NavMenuViewModel.MenuType.Impressum:
-                    Drawable = 2130837628;
+                    Drawable = Resource.Drawable.nav_settings;
                     break;
                 // New MenuType members land here and show nothing until a case is added.
                 default:

@@ -6,7 +6,7 @@ using Cynevio.Domains;
 namespace Cynevio.Android.Converter
 {
     /// <summary>
-    /// Several feed types share one value. Each group above a break returns the same integer.
+    /// Several feed types share one drawable. Each group above a break returns the same one.
     /// </summary>
     public class TickerIconValueConverter : MvxValueConverter<Feed.FeedType, int>
     {
@@ -22,20 +22,20 @@ namespace Cynevio.Android.Converter
                 case Feed.FeedType.Headed_Goal:
                 case Feed.FeedType.PenaltyKick_Goal:
                 case Feed.FeedType.OwnGoal:
-                    Drawable = 2130837639;
+                    Drawable = Resource.Drawable.ticker_goal;
                     break;
                 case Feed.FeedType.Yellow_Card:
-                    Drawable = 2130837638;
+                    Drawable = Resource.Drawable.ticker_yellow_card;
                     break;
                 case Feed.FeedType.Substitution_Out:
                 case Feed.FeedType.Substitution_In:
-                    Drawable = 2130837637;
+                    Drawable = Resource.Drawable.ticker_substitution;
                     break;
                 case Feed.FeedType.Yellow_Red_Card:
-                    Drawable = 2130837641;
+                    Drawable = Resource.Drawable.ticker_yellow_red_card;
                     break;
                 case Feed.FeedType.Red_Card:
-                    Drawable = 2130837640;
+                    Drawable = Resource.Drawable.ticker_red_card;
                     break;
                 // These types are mapped to 0 together with any unlisted type. Adding a case above
                 // moves a type out of this group.

@@ -178,7 +178,7 @@ namespace Cynevio.Android.Receivers
 
 			var notificationBuilder = new global::Android.Support.V4.App.NotificationCompat.Builder(this)
 						.SetContentIntent(pendingIntent)
-					.SetSmallIcon(2130837650)
+					.SetSmallIcon(Resource.Drawable.notification_icon)
 					.SetTicker(message)
 					.SetAutoCancel(true)
 					.SetSound(soundUri)

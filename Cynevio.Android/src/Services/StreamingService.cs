@@ -157,7 +157,7 @@ namespace Cynevio.Android.Services
             var notification = new Notification
             {
                 TickerText = new Java.Lang.String("SOLVIZA Fanradio"),
-                Icon = 2130837632,
+                Icon = Resource.Drawable.nav_radio,
             };
             notification.Flags |= NotificationFlags.OngoingEvent;
             notification.SetLatestEventInfo(ApplicationContext, "SOLVIZA-Fan-App", "Fanclub Nordstadt", pendingIntent);
