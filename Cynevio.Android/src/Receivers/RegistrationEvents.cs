@@ -90,7 +90,7 @@ namespace Cynevio.Android.Receivers
 			{
 				Name = Build.Model,
 				Token = token,
-				Type = "android",
+				Type = Device.TypeAndroid,
 				Channel = string.Format("{0},{1}", Push.Channel_News, Push.Channel_Ticker)
 			};
 

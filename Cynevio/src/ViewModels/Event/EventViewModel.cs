@@ -112,7 +112,7 @@ namespace Cynevio.ViewModels.Event
             #region Ermitteln Current Game ---------------------------------------------------------
             // Independent of the time split above, so the running game can also be LastGame; with
             // several in status 1 the earliest wins.
-            CurrentGame = AllEvents.Where(ev => ev.Status == 1).OrderBy(ev => ev.Scheduled_At).FirstOrDefault(); //Status 1 = Läuft
+            CurrentGame = AllEvents.Where(ev => ev.Status == (int)Domains.Event.EventStatus.In_Progress).OrderBy(ev => ev.Scheduled_At).FirstOrDefault(); //Status 1 = Läuft
 
             #endregion 
 
