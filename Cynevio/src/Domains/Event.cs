@@ -62,10 +62,8 @@ namespace Cynevio.Domains
 		[ Ignore ]
 		public string Score_FirstHalf { 
 			get { 
-				int currentStatus = Status;
-
 				// Scheduled matches show placeholders instead of the default 0 goals.
-				if(currentStatus == (int)EventStatus.Scheduled) {
+				if(Status == (int)EventStatus.Scheduled) {
 					return "(- : -)";
 				}
 
@@ -76,9 +74,7 @@ namespace Cynevio.Domains
 		[ Ignore ]
 		public string Score_SecondHalf { 
 			get { 				
-				int currentStatus = Status;
-
-				if(currentStatus == (int)EventStatus.Scheduled) {
+				if(Status == (int)EventStatus.Scheduled) {
 					return "/ - /";
 				}
 

@@ -63,7 +63,7 @@ namespace Cynevio.Services.Network
         #region IRequestble member
         public void Get(int id, Action<News> success, Action<Exception> error, bool IgnoreCache)
         {
-            QueryItem_News_ByID query = new QueryItem_News_ByID((IRequestable)this, id);
+            QueryItem_News_ByID query = new QueryItem_News_ByID(this, id);
             base.Get(query, 
                     success,
                     error, 
@@ -99,7 +99,7 @@ namespace Cynevio.Services.Network
         /// </summary>
         public void GetCollection(int limit, int offset, Action<List<News>> success, Action<Exception> error, bool IgnoreCache, bool IgnoreRequest)
         {
-            QueryCollection<News> query = new QueryCollection_Paginable<News>((IPaginatable)this, limit, offset);
+            QueryCollection<News> query = new QueryCollection_Paginable<News>(this, limit, offset);
             base.GetCollection(query, success, error, IgnoreCache, IgnoreRequest);
         }
 

@@ -24,7 +24,7 @@ namespace Cynevio.Services.Network
         #region IRequestable member
         public void Get(int id, Action<Team> success, Action<Exception> error, bool IgnoreCache)
         {
-            base.Get(new QueryItem_ByID<Team>((IRequestable)this, id), success, error, IgnoreCache, false);
+            base.Get(new QueryItem_ByID<Team>(this, id), success, error, IgnoreCache, false);
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Cynevio.Services.Network
         /// </summary>
         public Task<Team> Get(int id)
         {
-            return base.Get(new QueryItem_ByID<Team>((IRequestable)this, id), false, false);
+            return base.Get(new QueryItem_ByID<Team>(this, id), false, false);
         }
 
         public string ResourcePath(int id)

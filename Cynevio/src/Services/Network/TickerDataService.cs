@@ -95,7 +95,7 @@ namespace Cynevio.Services.Network
         #region IPaginatable member
         public void GetCollection(int limit, int offset, Action<List<Ticker>> success, Action<Exception> error, bool IgnoreCache, bool IgnoreRequest)
         {
-            QueryCollection<Ticker> query = new QueryCollection_Paginable<Ticker>((IPaginatable)this, limit, offset);
+            QueryCollection<Ticker> query = new QueryCollection_Paginable<Ticker>(this, limit, offset);
             base.GetCollection(query, success, error, IgnoreCache, IgnoreRequest);
         }
 

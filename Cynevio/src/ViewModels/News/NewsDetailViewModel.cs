@@ -103,9 +103,7 @@ namespace Cynevio.ViewModels.News
         #region CMD-Helpers
         private void NavigateBack()
         {
-            // The plain base parameter type is passed on purpose; the cast to object selects the
-            // overload that serializes it into navigation parameters.
-            ShowViewModel<NewsListViewModel>((object)new VMParameters_Base { Nav_Menu_Type = NavMenuViewModel.MenuType.News }); //Newsliste öffnen
+            ShowViewModel<NewsListViewModel>(new VMParameters_Base { Nav_Menu_Type = NavMenuViewModel.MenuType.News }); //Newsliste öffnen
         }
         #endregion 
     }
