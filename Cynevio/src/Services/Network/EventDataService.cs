@@ -12,9 +12,9 @@ using CoreData.Services.Network.QueryData;
 
 namespace Cynevio.Services.Network
 {
-    public class QuerCollection_Event : QueryCollection<Event>
+    public class QueryCollection_Event : QueryCollection<Event>
     {
-        public QuerCollection_Event(ICollectable CapabilityType)
+        public QueryCollection_Event(ICollectable CapabilityType)
             : base(CapabilityType)
         { }
 
@@ -87,7 +87,7 @@ namespace Cynevio.Services.Network
 
         public void GetCollection(Action<List<Event>> success, Action<Exception> error, bool IgnoreCache)
         {
-            QuerCollection_Event query = new QuerCollection_Event(this);
+            QueryCollection_Event query = new QueryCollection_Event(this);
             base.GetCollection(query, 
                                 success,
                                 error,

@@ -31,7 +31,7 @@ namespace Cynevio.Services.Repository
         {
             lock (m_locker) {
                 try {
-                    return Random_Unsave ();
+                    return Random_Unsafe ();
                 } catch (Exception e) {
                     throw e;
                 }
@@ -42,7 +42,7 @@ namespace Cynevio.Services.Repository
         /// Orders by a fresh Guid for each row to shuffle, then takes the first row, so each call
         /// can return a different image.
         /// </summary>
-        StaticImage Random_Unsave()
+        StaticImage Random_Unsafe()
         {
             var table = m_Connection.Table<StaticImage>();
             ParameterExpression item = Expression.Parameter(typeof(StaticImage), "x");

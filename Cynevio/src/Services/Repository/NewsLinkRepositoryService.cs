@@ -65,9 +65,9 @@ namespace Cynevio.Services.Repository
             lock (m_locker) {
                 m_Connection.RunInTransaction(() => {
                     // Delete old entries
-                    var itemsForDelet = FindAll_Unsafe (ParentNewsID);
+                    var itemsForDelete = FindAll_Unsafe (ParentNewsID);
                     
-                    foreach(var item in itemsForDelet){
+                    foreach(var item in itemsForDelete){
                         Delete_Unsafe(item);
                     }
                     

@@ -144,12 +144,12 @@ namespace Cynevio.ViewModels.Ticker
         {
             if (this.CurrentTicker == null)
                 return;
-            ITeamDataService m_teamService = Mvx.Resolve<ITeamDataService>();
+            ITeamDataService teamService = Mvx.Resolve<ITeamDataService>();
             // An ID of 0 means no team is set; the two requests run independently and each raises
             // the change on its own.
             if(CurrentTicker.Home_ID != 0)
             {
-                m_teamService.Get(
+                teamService.Get(
                     CurrentTicker.Home_ID,
                     (success) =>
                     {
@@ -161,7 +161,7 @@ namespace Cynevio.ViewModels.Ticker
 
             if (CurrentTicker.Guest_ID != 0)
             {
-                m_teamService.Get(
+                teamService.Get(
                     CurrentTicker.Guest_ID,
                     (success) =>
                     {
